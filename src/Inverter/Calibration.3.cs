@@ -1,0 +1,521 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Inverter
+{
+	public partial class Calibration : System.Windows.Forms.Form
+	{
+        private void UpdateDriveCalibrationTabPage()
+        {
+            bool Result;
+            //  Get drive config data from ICEManDrive
+            DriveConfig = GetDriveConfig(out Result);
+            // Each block fills its controls only if its read succeeded. A failed read leaves the
+            // earlier values on screen.
+            if (Result)
+            {
+                FlashWriteCount.Text = DriveConfig.FlashWriteCount.ToString("0");
+                DriverVersionMajor.Value = DriveConfig.DriverBoardMajor;
+                DriverVersionMinor.Value = DriveConfig.DriverBoardMinor;
+                DCLinkVersionMajor.Value = DriveConfig.DCLinkBoardMajor;
+                DCLinkVersionMinor.Value = DriveConfig.DCLinkBoardMinor;
+                InterfaceVersionMajor.Value = DriveConfig.InterfaceBoardMajor;
+                InterfaceVersionMinor.Value = DriveConfig.InterfaceBoardMinor;
+                ICEManEVVersionMajor.Value = DriveConfig.ICEManEVBoardMajor;
+                ICEManEVVersionMinor.Value = DriveConfig.ICEManEVBoardMinor;
+                IGBTCurrentLimit.Value = DriveConfig.IGBTCurrentLimit;
+                OverCurrentLimit.Value = DriveConfig.OverCurrentLimit;                
+                DeratingReferenceA.Value = DriveConfig.DeratingReferenceA;                
+                DeratingReferenceB.Value = DriveConfig.DeratingReferenceB;                
+                DeratingReferenceC.Value = DriveConfig.DeratingReferenceC;                
+            }
+            //  Get drive calibration data from ICEManDrive
+            DriveCalibration = GetDriveCalibration(out Result);
+            if (Result)
+            {
+                KTYOneGain.Value = Convert.ToDecimal(DriveCalibration.KTY1TempGain);
+                KTYTwoGain.Value = Convert.ToDecimal(DriveCalibration.KTY2TempGain);
+                KTYOneOffset.Value = Convert.ToDecimal(DriveCalibration.KTY1TempOffset);
+                KTYTwoOffset.Value = Convert.ToDecimal(DriveCalibration.KTY2TempOffset);
+                Aux1CurrentOffset.Text = DriveCalibration.Aux1CurrentOffset.ToString("0");
+                Aux2CurrentOffset.Text = DriveCalibration.Aux2CurrentOffset.ToString("0");
+                Aux3CurrentOffset.Text = DriveCalibration.Aux3CurrentOffset.ToString("0");
+                Aux4CurrentOffset.Text = DriveCalibration.Aux4CurrentOffset.ToString("0");
+                LegACurrentOffset.Text = DriveCalibration.LegACurrentOffset.ToString("0");
+                LegBCurrentOffset.Text = DriveCalibration.LegBCurrentOffset.ToString("0");
+                LegCCurrentOffset.Text = DriveCalibration.LegCCurrentOffset.ToString("0");
+                LegAVoltageOffset.Text = DriveCalibration.LegAVoltageOffset.ToString("0");
+                LegBVoltageOffset.Text = DriveCalibration.LegBVoltageOffset.ToString("0");
+                LegCVoltageOffset.Text = DriveCalibration.LegCVoltageOffset.ToString("0");
+                DCBusOffsetVoltage.Text = DriveCalibration.DCBusVoltageOffset.ToString("0");
+
+                BrakePressureOffset.Value = DriveCalibration.BrakePressureOffset;
+                ThrottleLevelOffset.Value = DriveCalibration.ThrottleLevelOffset;
+
+                Aux1CurrentGain.Value = Convert.ToDecimal(DriveCalibration.Aux1CurrentGain);
+                Aux2CurrentGain.Value = Convert.ToDecimal(DriveCalibration.Aux2CurrentGain);
+                Aux3CurrentGain.Value = Convert.ToDecimal(DriveCalibration.Aux3CurrentGain);
+                Aux4CurrentGain.Value = Convert.ToDecimal(DriveCalibration.Aux4CurrentGain);
+                LegACurrentGain.Value = Convert.ToDecimal(DriveCalibration.LegACurrentGain);
+                LegBCurrentGain.Value = Convert.ToDecimal(DriveCalibration.LegBCurrentGain);
+                LegCCurrentGain.Value = Convert.ToDecimal(DriveCalibration.LegCCurrentGain);
+                LegAVoltageGain.Value = Convert.ToDecimal(DriveCalibration.LegAVoltageGain);
+                LegBVoltageGain.Value = Convert.ToDecimal(DriveCalibration.LegBVoltageGain);
+                LegCVoltageGain.Value = Convert.ToDecimal(DriveCalibration.LegCVoltageGain);
+                DCLinkVoltageGain.Value = Convert.ToDecimal(DriveCalibration.DCBusVoltageGain);
+
+                BrakePressureGain.Value = Convert.ToDecimal(DriveCalibration.BrakePressureGain);
+                ThrottleLevelGain.Value = Convert.ToDecimal(DriveCalibration.ThrottleLevelGain);
+            }
+
+            double[] Voltages;
+            // The phase array is indexed without a check, so GetPhaseInformation must return at
+            // least three values.
+            GetPhaseInformation(out Voltages);
+            PhaseAVoltage.Text = Voltages[0].ToString("0.0");
+            PhaseBVoltage.Text = Voltages[1].ToString("0.0");
+            PhaseCVoltage.Text = Voltages[2].ToString("0.0");
+
+
+        }
+        private void PeripheralON_Click(object sender, System.EventArgs e)
+        {
+            ICEManComms.TCPIPMessageRecord TCPIPMessage = new ICEManComms.TCPIPMessageRecord(Data.TCPIPMessageType.SEND_USER_COMMAND, 3);
+
+            // Data[0] holds the user command code, Data[1] the peripheral index taken straight
+            // from the list position, and Data[2] the on/off value.
+            TCPIPMessage.Data[0] = 18;
+
+            TCPIPMessage.Data[1] = (short)PeripheralBox.SelectedIndex;
+            //  Peripheral 6 is ON at 512, not 1
+            if(PeripheralBox.SelectedIndex == 6)    TCPIPMessage.Data[2] = 512;
+            else									TCPIPMessage.Data[2] = 1;
+
+            SendICEManMessage(TCPIPMessage);
+        }
+
+        private void PeripheralOFF_Click(object sender, System.EventArgs e)
+        {
+            ICEManComms.TCPIPMessageRecord TCPIPMessage = new ICEManComms.TCPIPMessageRecord(Data.TCPIPMessageType.SEND_USER_COMMAND, 3);
+
+            TCPIPMessage.Data[0] = 18;
+            TCPIPMessage.Data[1] = (short)PeripheralBox.SelectedIndex;
+            // Zero switches any peripheral off, including peripheral 6, which uses 512 to switch
+            // on.
+            TCPIPMessage.Data[2] = 0;
+
+            SendICEManMessage(TCPIPMessage);
+        }
+
+        private void NodeAddress_ValueChanged(object sender, System.EventArgs e)
+        {
+            if (!LoadComplete)  return;
+        }
+        private void BaudRateBox_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            if (!LoadComplete)  return;
+        }
+
+    	private int GetBRRValue(int Index)
+	    {
+		    int	BRRvalue;
+		    // Divisor per baud-rate index for a 16 MHz clock. Indexes outside 0 to 8 fall back to
+		    // the 57600 value, the same fallback used by GetBaudRateFromIndex.
+		    if(Index == 0)		BRRvalue = 3905;	//2400 BAUD ( 16.0MHZ clock )
+		    else if(Index == 1)	BRRvalue = 1952;	//4800 BAUD
+		    else if(Index == 2)	BRRvalue = 976;		//9600 BAUD
+		    else if(Index == 3)	BRRvalue = 650;		//14400 BAUD
+		    else if(Index == 4)	BRRvalue = 487;		//19200 BAUD
+    		else if(Index == 5)	BRRvalue = 243;		//38400 BAUD
+		    else if(Index == 6)	BRRvalue = 162;		//57600 BAUD
+    		else if(Index == 7)	BRRvalue = 80;		//115200 BAUD
+            else if(Index == 8) BRRvalue = 72;      //128000 BAUD
+        	else				BRRvalue = 162;		//57600 BAUD
+            
+            return(BRRvalue);
+	    }
+
+        public int GetIndexFromBaudRate(int BaudRate)
+        {
+            int Index = 0;
+            switch(BaudRate)
+            {
+                case 2400:  Index = 0;   break;
+                case 4800:  Index = 1;   break;
+                case 9600:  Index = 2;   break;
+                case 14400: Index = 3;   break;
+                case 19200: Index = 4;   break;
+                case 38400: Index = 5;   break;
+                case 57600: Index = 6;   break;
+                case 115200: Index = 7;   break;
+                case 128000: Index = 8;   break;
+
+                // Index 9 marks an unlisted rate. GetBaudRateFromIndex maps it back to 57600, so a
+                // round trip does not preserve an unknown rate.
+                default:    Index = 9;   break;
+            }
+            return(Index);
+        }
+        public int GetBaudRateFromIndex(int SelectedIndex)
+        {
+            int BaudRate = 0;
+            switch(SelectedIndex)
+            {
+                case 0:  BaudRate = 2400;   break;
+                case 1:  BaudRate = 4800;   break;
+                case 2:  BaudRate = 9600;   break;
+                case 3:  BaudRate = 14400;   break;
+                case 4:  BaudRate = 19200;   break;
+                case 5:  BaudRate = 38400;   break;
+                case 6:  BaudRate = 57600;   break;
+                case 7:  BaudRate = 115200;   break;
+                case 8:  BaudRate = 128000;   break;
+              
+                default:    BaudRate = 57600;   break;
+            }
+            return(BaudRate);
+        }
+        public int GetIndexFromName(string PortName)
+        {
+            int Index = 0;
+            // Unlisted names, including ports above COM8, fall through to index 0, the same as
+            // COM1.
+            if(PortName == "COM1") Index = 0;
+            else if(PortName == "COM2") Index = 1;
+            else if(PortName == "COM3") Index = 2;
+            else if(PortName == "COM4") Index = 3;
+            else if(PortName == "COM5") Index = 4;
+            else if(PortName == "COM6") Index = 5;
+            else if(PortName == "COM7") Index = 6;
+            else if(PortName == "COM8") Index = 7;
+
+            return(Index);
+        }
+        private void UpdateHexListView()
+        {
+            string[] Lines = new string[18];
+
+            HexListView.BeginUpdate();
+            HexListView.Items.Clear();
+            // Fixed table of 2816 rows. Each one is built from GetHexStrings and inserted at its
+            // own position, and BeginUpdate and EndUpdate keep the list from redrawing for every
+            // row.
+            for(short Index = 0; Index < 2816; Index++)
+            {
+                Lines = GetHexStrings(Index);
+                ListViewItem NewItem = new ListViewItem(Lines, Index);
+                NewItem.ForeColor = Color.Black;
+                HexListView.Items.Insert(Index, NewItem);
+            }
+
+            // Trims any rows past the fixed count so the view holds exactly 2816 items.
+            while(HexListView.Items.Count > 2816)
+            {
+                HexListView.Items.RemoveAt(2816);
+            }
+
+            HexListView.EndUpdate();
+        }
+        private void Open_Click(object sender, System.EventArgs e)
+        {
+            string Filepath, Directory;
+            //  Create file name
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            Filepath = System.Windows.Forms.Application.ExecutablePath;
+            int Index = Filepath.LastIndexOf("\\");
+            Directory = Filepath.Remove(Index) + "\\Support\\"; 
+            openFileDialog.InitialDirectory = @"c:\EEPROM";
+            openFileDialog.Filter = "Hex files (*.m00)|*.m00";
+            openFileDialog.FilterIndex = 1;
+            openFileDialog.RestoreDirectory = true;
+
+            if(openFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                // Set before the file is read so the hex view is refreshed once the load finishes.
+                UpdateHexView = true;
+                string Filename = openFileDialog.FileName;
+                ReadMotorolaHexFile(Filename);
+            }
+        }
+        private void Upload_Click(object sender, System.EventArgs e)
+        {
+            //  For firmware updates the data source must be in FIRMWARE_UPDATE mode
+            if( (driveData.ProgramMode == Data.DriveSystemStatus.FIRMWARE_UPDATE) ||
+                (batteryData.ProgramMode == Data.PackMasterStatus.FIRMWARE_UPDATE) ||
+                (chargerData.ProgramMode == Data.ChargerStatus.FIRMWARE_UPDATE))
+            {
+                // The upload starts from address 0. The flag marks the transfer as active while
+                // WriteERPROMData proceeds.
+                firmwareData.UploadInProgress = true;
+                firmwareData.WriteAddress = 0;              //  Initial Address
+                firmwareData.WriteERPROMData();
+            }
+            else
+            {
+                firmwareData.StatusText = "Invalid Mode";
+            }
+        }
+        private void Verify_Click(object sender, System.EventArgs e)
+        {
+            //  For firmware updates the data source must be in FIRMWARE_UPDATE mode
+            if( (driveData.ProgramMode == Data.DriveSystemStatus.FIRMWARE_UPDATE) ||
+                (batteryData.ProgramMode == Data.PackMasterStatus.FIRMWARE_UPDATE) ||
+                (chargerData.ProgramMode == Data.ChargerStatus.FIRMWARE_UPDATE))
+            {
+                firmwareData.StatusText = "Begin Verify";
+                // The verify starts reading back from address 0.
+                firmwareData.ReadAddress = 0;               //  Initial Address
+                firmwareData.RequestEEPROMData();
+            }
+            else
+            {
+                firmwareData.StatusText = "Invalid Mode";
+            }
+        }
+
+        private void SendUpdateCommand(Data.UserCommandType Command)
+        {
+            ICEManComms.TCPIPMessageRecord TCPIPMessage = new ICEManComms.TCPIPMessageRecord(Data.TCPIPMessageType.SEND_USER_COMMAND, 2);
+            TCPIPMessage.Data[0] = (short)Command;
+            TCPIPMessage.Data[1] = 0;
+            SendICEManMessage(TCPIPMessage);
+        }
+        private void MeasureLow_Click(object sender, System.EventArgs e)
+        {
+            // The list position is used as the cell number, so the list order has to match the
+            // board's cell numbering.
+            ushort CellNumber = (ushort)CellSelect.SelectedIndex;
+
+            LowEstimate = GetCellVoltage(0,CellNumber);
+            BMSLow.Text = LowEstimate.ToString("0.0000");
+
+        }
+        private void MeasureHigh_Click(object sender, System.EventArgs e)
+        {
+            ushort CellNumber = (ushort)CellSelect.SelectedIndex;
+
+            HighEstimate = GetCellVoltage(0,CellNumber);
+            BMSHigh.Text = HighEstimate.ToString("0.0000");
+        }
+        private void CellSelect_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            // Changing cell marks both meter entries red so the old references are not taken as
+            // readings for the new cell.
+            DMMLow.ForeColor = Color.Red;
+            DMMHigh.ForeColor = Color.Red;
+        }
+        private void DMMLow_Enter(object sender, System.EventArgs e)
+        {
+            // Red means the value has not yet been confirmed. Leaving the box parses the text and
+            // turns it blue only on success.
+            DMMLow.ForeColor = Color.Red;
+            DMMLow.Select(0,0);
+
+        }
+        private void DMMHigh_Enter(object sender, System.EventArgs e)
+        {
+            DMMHigh.ForeColor = Color.Red;
+            DMMHigh.Select(0,0);
+        }
+        private void DMMLow_Leave(object sender, System.EventArgs e)
+        {
+            bool ValidValue = true;
+            double DVM;
+            try
+            {
+                DVM = Convert.ToDouble(DMMLow.Text);
+            }
+            catch
+            {
+                ValidValue = false;
+                // On text that will not parse, the previous reference is kept and written back to
+                // the box. The colour stays red, so blue always marks a value that was actually
+                // accepted.
+                DVM = LowReference;        //  Previous value
+            }
+            if(ValidValue)    DMMLow.ForeColor = Color.Blue;
+            LowReference = DVM;
+            DMMLow.Text = LowReference.ToString("0.0000");
+        }
+        private void DMMHigh_Leave(object sender, System.EventArgs e)
+        {
+            bool ValidValue = true;
+            double DVM;
+            try
+            {
+                DVM = Convert.ToDouble(DMMHigh.Text);
+            }
+            catch
+            {
+                // On bad input the previous high reference is restored, and the red colour marks
+                // it as not accepted.
+                ValidValue = false;
+                DVM = HighReference;        //  Previous value
+            }
+            if(ValidValue)    DMMHigh.ForeColor = Color.Blue;
+            HighReference = DVM;
+            DMMHigh.Text = HighReference.ToString("0.0000");
+        }
+        private void CalculateButton_Click(object sender, System.EventArgs e)
+        {
+            double CalGain;
+            double CalOffset;
+            //  This returns the calibration gain and offset from the UI
+            GetCellBiasGain(CellSelect.SelectedIndex,out CalGain, out CalOffset);
+
+            //  Actual cell calibration calculations
+            double Slope, Intercept;
+            // Two-point fit of the meter readings against the board's own estimates, e.g. meter
+            // 3.000/4.000 V against board 2.950/3.940 V gives a slope of 1.0101. If both estimates
+            // are equal the divisor is zero and the double result is infinite or NaN.
+            Slope = (HighReference - LowReference)/(HighEstimate - LowEstimate);
+            // The intercept is taken through the high point, so the fitted line passes exactly
+            // through the high reading pair.
+            Intercept = HighReference - (Slope*HighEstimate);
+            Intercept *= 1000;      //  Convert to mV
+            Gain.Text = Slope.ToString("0.0000");
+            Offset.Text = Intercept.ToString("0.0000");
+
+            //  Calibration values V(actual) = V(old)*Gain(New) + Offset(new)
+            Slope *= CalGain;
+            Intercept += CalOffset;
+
+            //  This updates the UI with new calibration gain and offset 
+            UpdateCellBiasGain(CellSelect.SelectedIndex,Slope,Intercept);
+        }
+        private void GetCellBiasGain(int CellNumber, out double Gain, out double Offset)
+        {
+            // Defaults that are used only when the cell index is outside 0 to 4, so a value for a
+            // sixth cell reads as gain 1.22 with no offset.
+            Gain = 1.22;
+            Offset = 0;
+            switch(CellNumber)
+            {
+                case 0:
+                    Gain = (double)CellOneGain.Value;
+                    Offset = (double)CellOneBias.Value;
+                    break;
+                case 1:
+                    Gain = (double)CellTwoGain.Value;
+                    Offset = (double)CellTwoBias.Value;
+                    break;
+                case 2:
+                    Gain = (double)CellThreeGain.Value;
+                    Offset = (double)CellThreeBias.Value;
+                    break;
+                case 3:
+                    Gain = (double)CellFourGain.Value;
+                    Offset = (double)CellFourBias.Value;
+                    break;
+                case 4:
+                    Gain = (double)CellFiveGain.Value;
+                    Offset = (double)CellFiveBias.Value;
+                    break;
+            }
+            return;
+        }
+        private void UpdateCellBiasGain(int CellNumber, double Slope, double Intercept)
+        {
+            // Only cells 0 to 4 are written, so any other index leaves the UI unchanged. The
+            // decimal casts go into numeric controls, which reject values outside their Minimum
+            // and Maximum.
+            switch(CellNumber)
+            {
+                case 0:
+                    CellOneGain.Value = (decimal)Slope;
+                    CellOneBias.Value = (decimal)Intercept;
+                   break;
+                case 1:
+                    CellTwoGain.Value = (decimal)Slope;
+                    CellTwoBias.Value = (decimal)Intercept;
+                    break;
+                case 2:
+                    CellThreeGain.Value = (decimal)Slope;
+                    CellThreeBias.Value = (decimal)Intercept;
+                    break;
+                case 3:
+                    CellFourGain.Value = (decimal)Slope;
+                    CellFourBias.Value = (decimal)Intercept;
+                    break;
+                case 4:
+                    CellFiveGain.Value = (decimal)Slope;
+                    CellFiveBias.Value = (decimal)Intercept;
+                    break;
+            }
+            return;
+        }
+        private void Configure_Click(object sender, System.EventArgs e)
+        {
+            BMSBoard.UniqueID1 = (ushort)UniqueID1.Value;
+            BMSBoard.UniqueID2 = (ushort)UniqueID2.Value;
+            BMSBoard.UniqueID3 = (ushort)UniqueID3.Value;
+            BMSBoard.UniqueID4 = (ushort)UniqueID4.Value;
+            BMSBoard.NumberCells = (ushort)NumberCells.Value;
+
+            SendConfigurationMessage();
+        }
+        private void SendConfigurationMessage()
+        {
+            ICEManComms.TCPIPMessageRecord TCPIPMessage = new ICEManComms.TCPIPMessageRecord(Data.TCPIPMessageType.SET_BMS_UNIQUE_ID, 6);
+            // Field order is address, cell count, then the four ID words. Unsigned values above
+            // 32767 are sent with the same bits as negative shorts.
+            TCPIPMessage.Data[0] = (short)BMSBoard.AddressID;
+            TCPIPMessage.Data[1] = (short)BMSBoard.NumberCells;
+            TCPIPMessage.Data[2] = (short)BMSBoard.UniqueID1;
+            TCPIPMessage.Data[3] = (short)BMSBoard.UniqueID2;
+            TCPIPMessage.Data[4] = (short)BMSBoard.UniqueID3;
+            TCPIPMessage.Data[5] = (short)BMSBoard.UniqueID4;
+            
+            SendICEManMessage(TCPIPMessage);
+        }
+        private void SetAddress_Click(object sender, System.EventArgs e)
+        {
+            ushort OldID = BMSBoard.AddressID;
+            ushort NewID = (ushort)BMSBoardAddress.Value;
+
+            ICEManComms.TCPIPMessageRecord TCPIPMessage = new ICEManComms.TCPIPMessageRecord(Data.TCPIPMessageType.SET_BMS_ADDRESS_ID, 3);
+            // The displayed board index is 1-based and the message takes it 0-based.
+            TCPIPMessage.Data[0] = (short)(SelectedBMSIndex-1);
+            TCPIPMessage.Data[1] = (short)OldID;
+            TCPIPMessage.Data[2] = (short)NewID;
+            SendICEManMessage(TCPIPMessage);
+        }
+
+        private void SetBMSThresholds_Click(object sender, System.EventArgs e)
+        {
+            //  Add half a count so the scaled threshold rounds to the nearest count
+            ushort PumpON = (ushort)((BMSPumpThreshold.Value + (decimal).00005)*10000);
+
+            //  Send the ID and the pump threshold
+            ICEManComms.TCPIPMessageRecord TCPIPMessage = new ICEManComms.TCPIPMessageRecord(Data.TCPIPMessageType.SET_BMS_THRESHOLDS, 2);
+            TCPIPMessage.Data[0] = (short)BMSBoard.AddressID;
+            // The scaled threshold travels as a short, so values above 32767 counts (a threshold
+            // above about 3.2767) arrive negative.
+            TCPIPMessage.Data[1] = (short)PumpON;
+
+            SendICEManMessage(TCPIPMessage);
+        }
+
+        private void PreviousBoard_Click(object sender, System.EventArgs e)
+        {
+            if(SelectedBMSIndex > 1)
+            {
+                SelectedBMSIndex--;
+                // The index is clamped to the range 1 to NumberBMSBoards. The flag signals that
+                // the board shown has changed.
+                BMSIndexChanged = true;
+                BMSBoardIndex.Text = SelectedBMSIndex.ToString();
+            }
+        }
+        private void NextBoard_Click(object sender, System.EventArgs e)
+        {
+            if(SelectedBMSIndex < NumberBMSBoards)
+            {
+                SelectedBMSIndex++;
+                BMSIndexChanged = true;
+                BMSBoardIndex.Text = SelectedBMSIndex.ToString();
+            }
+        }
+	}
+}
