@@ -16,6 +16,7 @@ using System.Runtime.InteropServices;
 
 
 [assembly: ComVisible(false)]
+[assembly: InternalsVisibleTo("Inverter.Tests")]
 [assembly: Guid("36b73549-d4f1-480b-9409-a1242c1ce628")]
 
 [assembly: AssemblyVersion("1.2.2.4")]

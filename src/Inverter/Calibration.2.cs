@@ -4228,329 +4228,74 @@ namespace Inverter
         /// Hex view of firmware: one Address column followed by sixteen byte columns headed 00 to
         /// 0F, so each row holds sixteen consecutive bytes.
         /// </summary>
-        internal ListView HexListView;
-        internal ColumnHeader Address;
-        internal ColumnHeader c0;
-        internal ColumnHeader c1;
-        internal ColumnHeader c2;
-        internal ColumnHeader c3;
-        internal ColumnHeader c4;
-        internal ColumnHeader c5;
-        internal ColumnHeader c6;
-        internal ColumnHeader c7;
-        internal ColumnHeader c8;
-        internal ColumnHeader c9;
-        internal ColumnHeader c10;
-        internal ColumnHeader c11;
-        internal ColumnHeader c12;
-        internal ColumnHeader c13;
-        internal ColumnHeader c14;
-        internal ColumnHeader c15;
-        internal ProgressBar Progress;
-        internal Button Verify;
-        internal Button Open;
-        internal GroupBox BMSCalibrationBox;
         /// <summary>
         /// Cell One to Six gains have no Minimum set, so the control floors them at 0, with a
         /// ceiling of 32000 and steps of 0.0001. Cell Seven and Eight gains are set to ±33000
         /// instead.
         /// </summary>
-        internal NumericUpDown CellThreeGain;
-        internal Label GainLabel;
-        internal Label BiasLabel;
-        internal NumericUpDown CellTwoGain;
-        internal NumericUpDown CellOneGain;
-        internal Label CellOneLabel;
-        internal NumericUpDown CellFourGain;
-        internal Label CellFourLabel;
-        internal NumericUpDown CellFiveGain;
-        internal Label CellThreeLabel;
-        internal NumericUpDown CellSixGain;
-        internal Label CellFiveLabel;
-        internal Label CellSixLabel;
-        internal Button Cancel;
-        internal GroupBox ChargerCalibrationBox;
-        internal NumericUpDown DCBusVoltageGain;
-        internal NumericUpDown UtilityCurrentGain;
-        internal NumericUpDown ChargeCurrentGain;
-        internal Label UtilityCurrentLabel;
-        internal Label ChargeCurrentLabel;
-        internal Label DCBusVoltageLabel;
-        internal GroupBox TempOffsetsBox;
-        internal NumericUpDown SensorOneBias;
-        internal NumericUpDown SensorTwoBias;
-        internal Label SensorTwoLabel;
-        internal Label SensorOneLabel;
-        internal NumericUpDown SensorThreeBias;
-        internal Label SensorThreeLabel;
-        internal NumericUpDown SensorFourBias;
-        internal Label SensorFourLabel;
-        internal NumericUpDown SensorFourGain;
-        internal NumericUpDown SensorThreeGain;
-        internal NumericUpDown SensorTwoGain;
-        internal NumericUpDown SensorOneGain;
         internal Label BMSVoltageLabel;
-        internal TabControl CalibrationTab;
-        internal TabPage BMSCalibrationTabPage;
-        internal NumericUpDown CellSevenGain;
-        internal Label CellSevenLabel;
-        internal Label CellTwoLabel;
         /// <summary>
         /// Defaults to 1.22, the same starting value as Cell Six and Seven.
         /// </summary>
-        internal NumericUpDown CellEightGain;
-        internal Button UpdateBMSGainData;
         /// <summary>
         /// Shows which BMS board the coefficient fields belong to. PreviousBoard and NextBoard step
         /// through the boards, and UpdateBMSGainData acts on the board shown.
         /// </summary>
-        internal TextBox BMSBoardIndex;
-        internal Button NextBoard;
-        internal Button PreviousBoard;
         /// <summary>
         /// Cell offsets run from -1000.0 to 1000.0 in steps of 0.1.
         /// </summary>
-        internal NumericUpDown CellEightBias;
-        internal NumericUpDown CellSevenBias;
-        internal NumericUpDown CellSixBias;
-        internal NumericUpDown CellFiveBias;
-        internal NumericUpDown CellFourBias;
-        internal NumericUpDown CellThreeBias;
-        internal NumericUpDown CellTwoBias;
-        internal NumericUpDown CellOneBias;
-        internal Label CellEightLabel;
-        internal GroupBox CalculatorGroupBox;
-        internal Button MeasureLow;
-        internal Button MeasureHigh;
-        internal Label HighLabel;
-        internal Label LowLabel;
         /// <summary>
         /// Reference readings are typed in by the user, in red, to tell them apart from the
         /// read-only BMS estimates below. Enter and Leave handlers are attached to both boxes.
         /// </summary>
-        internal TextBox DMMHigh;
-        internal TextBox DMMLow;
-        internal TextBox BMSHigh;
-        internal TextBox BMSLow;
-        internal Label MeasuredLabel;
-        internal Label ReferenceLabel;
-        internal Label CellSelectLabel;
         /// <summary>
         /// Holds the items "1" to "8", one for each cell row in the coefficient box. Changing the
         /// selection raises CellSelect_SelectedIndexChanged.
         /// </summary>
-        internal ComboBox CellSelect;
-        internal Button CalculateButton;
-        internal NumericUpDown InternalTempOffset;
-        internal NumericUpDown HeatsinkTempOffset;
-        internal TextBox ChargeVoltageOffset;
-        internal TextBox ChargeCurrentOffset;
-        internal TextBox DCBusVoltageOffset;
-        internal TextBox UtilityVoltageOffset;
-        internal TextBox UtilityCurrentOffset;
-        internal TextBox Offset;
-        internal TextBox Gain;
-        internal Label label1;
-        internal Label label2;
-        internal Label UtilityVoltageLabel;
-        internal NumericUpDown UtilityVoltageGain;
-        internal NumericUpDown ChargeVoltageGain;
-        internal Label ChargeVoltageLabel;
-        internal NumericUpDown InternalTempGain;
-        internal NumericUpDown HeatsinkTempGain;
-        internal Label InternalTempLabel;
-        internal Label HeatsinkTempLabel;
-        internal GroupBox PackMasterGroupBox;
-        internal TabPage ChargerCalibrationTabPage;
-        internal Label FlashWriteLabel;
-        internal Label ActuatorLabel;
-        internal Button PeripheralOFF;
-        internal Button PeripheralON;
-        internal GroupBox TestingGroupBox;
-        internal TabPage PackMasterTabPage;
-        internal GroupBox BMSSettingsBox;
         /// <summary>
         /// Range 0 to 250, default 1. The label gives 1..250, but 0 is still selectable.
         /// </summary>
-        internal NumericUpDown BMSBoardAddress;
-        internal Label BMSAddressLabel;
         internal Label HWDetectLabel;
         internal Label BMSBoardRevision;
-        internal Label UniqueIDLabel;
         /// <summary>
         /// Four identifier bytes, each 0 to 255. They are laid out right to left: UniqueID4 is
         /// leftmost and UniqueID1 is rightmost.
         /// </summary>
-        internal NumericUpDown UniqueID1;
-        internal NumericUpDown UniqueID2;
-        internal NumericUpDown UniqueID3;
-        internal NumericUpDown UniqueID4;
         /// <summary>
         /// Item order: None, DC Precharge, AC Precharge, AC Auxiliary, AC Utility, Status, Buzzer,
         /// DC Open, DC Close. Any code that uses the selected index depends on this order.
         /// </summary>
-        internal ComboBox PeripheralBox;
         internal Label RevisionLabel;
-        internal Button Configure;
         /// <summary>
         /// Limited to 0 to 8, matching the eight cell rows. Default 5.
         /// </summary>
-        internal NumericUpDown NumberCells;
-        internal Label NumberCellLabel;
-        internal GroupBox BMSSettingsGroupBox;
         /// <summary>
         /// Limited to 3.50 to 4 V in steps of 0.010. Starts at the upper limit.
         /// </summary>
-        internal NumericUpDown BMSPumpThreshold;
-        internal Label PumpVoltageLabel;
         internal NumericUpDown OverVoltageField;
         internal Label OverVoltageLabel;
         internal NumericUpDown UnderVoltageField;
         internal NumericUpDown OverTemperatureField;
         internal Label UnderVoltageLabel;
         internal Label OverTemperatureLabel;
-        internal Button SetBMSThresholds;
-        internal Button SetBMSAddress;
-        internal TabPage DriveCalibrationTabPage;
-        internal GroupBox CalibrationGroupBox;
-        internal TextBox DCBusOffsetVoltage;
-        internal NumericUpDown DCLinkVoltageGain;
-        internal Label DCLinkVoltageLabel;
-        internal TextBox LegCVoltageOffset;
-        internal TextBox LegBVoltageOffset;
-        internal TextBox LegAVoltageOffset;
-        internal Label LegBVoltageLabel;
-        internal NumericUpDown LegCVoltageGain;
-        internal NumericUpDown LegBVoltageGain;
-        internal NumericUpDown LegAVoltageGain;
-        internal Label LegAVoltageLabel;
-        internal Label LegCVoltageLabel;
-        internal TextBox LegCCurrentOffset;
-        internal TextBox LegBCurrentOffset;
-        internal TextBox LegACurrentOffset;
-        internal Label LegBCurrentlabel;
-        internal NumericUpDown LegCCurrentGain;
-        internal Label label4;
-        internal Label label5;
-        internal NumericUpDown LegBCurrentGain;
-        internal NumericUpDown LegACurrentGain;
-        internal Label LegACurrentLabel;
-        internal Label LegCCurrentLabel;
-        internal Button UpdateDriveGains;
-        internal Button MeasureDriveOffsets;
-        internal Button UpdateChargerGains;
-        internal Button MeasureChargerOffsets;
-        internal Button SaveDriveGains;
-        internal Button SaveChargerGains;
-        internal Button SavePackMasterGains;
-        internal Button UpdatePackMasterGains;
-        internal Button MeasurePackMasterOffsets;
         /// <summary>
         /// Offset fields are plain text boxes that start as "-", unlike the gains, so they have no
         /// numeric range limit.
         /// </summary>
-        internal TextBox PM_FaultMonitorOffset;
-        internal TextBox PM_HVPackCurrentOffset;
-        internal NumericUpDown PM_FaultMonitorGain;
-        internal NumericUpDown PM_HVPackCurrentGain;
-        internal TextBox PM_HVLinkVoltageOffset;
-        internal NumericUpDown PM_HVLinkVoltageGain;
-        internal TextBox PM_HVLinkCurrentOffset;
-        internal NumericUpDown PM_HVLinkCurrentGain;
-        internal TextBox PM_LVPackCurrentOffset;
-        internal NumericUpDown PM_LVPackCurrentGain;
-        internal TextBox PM_ChargeVoltageOffset;
-        internal NumericUpDown PM_ChargeVoltageGain;
-        internal TextBox PM_ChargeCurrentOffset;
-        internal Label label13;
-        internal Label label14;
-        internal NumericUpDown PM_ChargeCurrentGain;
-        internal Label label3;
-        internal Label label6;
-        internal Label label16;
-        internal Label label7;
-        internal Label label8;
-        internal Label label9;
-        internal Label label12;
-        internal NumericUpDown PM_TemperatureOffset;
-        internal NumericUpDown PM_TemperatureGain;
-        internal Label label15;
-        internal NumericUpDown BrakePressureOffset;
         /// <summary>
         /// KTY offsets default to 397.1 and gains to 157.9, both with one decimal place. KTY gains
         /// may go negative down to -4095, but the offsets stop at 0.
         /// </summary>
-        internal NumericUpDown KTYTwoOffset;
-        internal NumericUpDown ThrottleLevelOffset;
-        internal Label label20;
-        internal Label label11;
-        internal Label label10;
-        internal Label Aux4CurrentLabel;
-        internal NumericUpDown KTYOneGain;
-        internal NumericUpDown KTYOneOffset;
-        internal Label Aux3CurrentLabel;
-        internal Label label17;
-        internal Label Aux2CurrentLabel;
-        internal Label Aux1CurrentLabel;
-        internal TextBox Aux3CurrentOffset;
-        internal TextBox Aux1CurrentOffset;
-        internal TextBox Aux4CurrentOffset;
-        internal TextBox Aux2CurrentOffset;
-        internal NumericUpDown Aux1CurrentGain;
-        internal NumericUpDown Aux4CurrentGain;
-        internal NumericUpDown BrakePressureGain;
-        internal NumericUpDown Aux2CurrentGain;
-        internal NumericUpDown Aux3CurrentGain;
-        internal NumericUpDown ThrottleLevelGain;
-        internal TabPage FirmwareTapPage;
-        internal Button Upload;
-        internal TextBox Status;
-        internal TextBox WriteEnable;
-        internal TextBox BlockProtect;
-        internal Label WENLabel;
-        internal Label BPLabel;
-        internal Label WPENLable;
-        internal TextBox WriteProtectEnable;
-        internal NumericUpDown KTYTwoGain;
-        internal GroupBox HardwareConfigurationGroupbox;
-        internal Label label21;
-        internal Label label22;
-        internal Label label23;
-        internal Label label24;
         /// <summary>
         /// IGBT limit defaults to 450 A and the over current limit to 550 A. Both run from 0 to
         /// 4095.
         /// </summary>
-        internal NumericUpDown IGBTCurrentLimit;
-        internal NumericUpDown OverCurrentLimit;
-        internal NumericUpDown ICEManEVVersionMajor;
-        internal NumericUpDown ICEManEVVersionMinor;
-        internal NumericUpDown InterfaceVersionMinor;
-        internal NumericUpDown InterfaceVersionMajor;
-        internal NumericUpDown DCLinkVersionMajor;
-        internal NumericUpDown DriverVersionMajor;
-        internal NumericUpDown DCLinkVersionMinor;
-        internal NumericUpDown DriverVersionMinor;
-        internal Button SaveDriveConfiguration;
-        internal Label label19;
-        internal Label label18;
-        internal TextBox PhaseCVoltage;
-        internal TextBox PhaseBVoltage;
-        internal TextBox PhaseAVoltage;
-        internal Label PhaseAVoltageLabel;
         /// <summary>
         /// Current references default to A 374, B 300 and C 140 A, with a range of 0 to 4095.
         /// </summary>
-        internal NumericUpDown DeratingReferenceC;
-        internal NumericUpDown DeratingReferenceB;
-        internal NumericUpDown DeratingReferenceA;
-        internal Label label27;
-        internal Label label26;
-        internal Label label25;
         /// <summary>
         /// Sits in the hardware configuration group on the Drive tab, not on the Firmware tab.
         /// </summary>
-        internal TextBox FlashWriteCount;
 
         #endregion
     }

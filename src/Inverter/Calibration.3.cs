@@ -223,7 +223,7 @@ namespace Inverter
             //  Create file name
             OpenFileDialog openFileDialog = new OpenFileDialog();
             Filepath = System.Windows.Forms.Application.ExecutablePath;
-            int Index = Filepath.LastIndexOf("\\");
+            int Index = Filepath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             Directory = Filepath.Remove(Index) + "\\Support\\"; 
             openFileDialog.InitialDirectory = @"c:\EEPROM";
             openFileDialog.Filter = "Hex files (*.m00)|*.m00";

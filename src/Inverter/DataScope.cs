@@ -1040,7 +1040,7 @@ namespace Inverter
 			MyExecutablePath = Application.ExecutablePath;								//get application executable name
 			// Strips the executable name and appends the log folder, e.g. "D:\Tools\App.exe"
 			// becomes "D:\Tools\Log Files\".
-			j = MyExecutablePath.LastIndexOf("\\");										//retrieve location of last seperator
+			j = MyExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);										//retrieve location of last seperator
 			MyLogDataPath = MyExecutablePath.Remove(j) + "\\Log Files\\";				//remove everything after last seperator
 			
 			//setup dialog properties

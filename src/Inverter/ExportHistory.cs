@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Resources;
-using UserControls;
+using Inverter.UserControls;
 using Inverter.Properties;
 using Inverter.Data;
 using Inverter.ICEManComms;

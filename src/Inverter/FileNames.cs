@@ -16,9 +16,9 @@ namespace Inverter {
 
 		public FileNames(System.Version VersionNumber) {
 			ExecutablePath = Application.ExecutablePath;
-			// Cuts the path at the last backslash to drop the file name, so C:\Tool\App.exe gives
+			// Cuts the path at the last directory separator to drop the file name, so C:\Tool\App.exe gives
 			// C:\Tool.
-			int i = ExecutablePath.LastIndexOf("\\");
+			int i = ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 			ApplicationPath = ExecutablePath.Remove(i);
 			ErrorFile = ApplicationPath + "\\Log Files\\ErrorLog.txt";
 			SettingsFile = ApplicationPath + "\\Support\\SystemSettings.txt";

@@ -8,6 +8,11 @@ using Inverter.ICEManComms;
 namespace Inverter {
 	public partial class MainScreen : Form {
 
+		[STAThread]
+		static void Main() {
+			Application.Run(new MainScreen());
+		}
+
 		/// <summary>
 		/// Each G2 menu handler only picks which charger reading the second graph shows; the graph
 		/// itself reads ChargerTwoType.

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Inverter.Data;
 using Inverter.Properties;
 
-namespace UserControls
+namespace Inverter.UserControls
 {
 	public struct BarGraphRecord
 	{

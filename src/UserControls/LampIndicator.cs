@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace UserControls
+namespace Inverter.UserControls
 {
 	public class LampIndicator : System.Windows.Forms.Control
 	{

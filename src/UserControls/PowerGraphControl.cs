@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 
-namespace UserControls
+namespace Inverter.UserControls
 {
 	public struct PowerGraphRecord
 	{

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace UserControls
+namespace Inverter.UserControls
 {
     /// <summary>
     /// Axis limits and label spacing for one scope-graph axis.

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 
-namespace UserControls
+namespace Inverter.UserControls
 {
     /// <summary>
     /// Oscilloscope-style chart drawing up to three series, each against its own Y axis, over a

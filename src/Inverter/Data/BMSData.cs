@@ -1,10 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using Inverter.Controls;
 using Inverter.Data;
-using Inverter.Keys;
-using SoftwareComm;
-using UserControls;
+using Inverter.UserControls;
 
 namespace Inverter.Data
 {

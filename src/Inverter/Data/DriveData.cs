@@ -683,7 +683,7 @@ namespace Inverter.Data
 			LogFilename = Application.ExecutablePath;
 
 			// Find the last path seperator.
-			int index = LogFilename.LastIndexOf("\\");
+			int index = LogFilename.LastIndexOf(Path.DirectorySeparatorChar);
   
 			// Remove the information about the host app file name and use it as the directory .
 			Directory= LogFilename.Remove(index);

@@ -857,9 +857,9 @@ namespace Inverter.Data
 
             // Create a log file for this session
             Time = DateTime.Now;
-            // Cutting at the last backslash leaves the executable's folder.
+            // Cutting at the last directory separator leaves the executable's folder.
             ExePath = Application.ExecutablePath;
-            int index = ExePath.LastIndexOf("\\");
+            int index = ExePath.LastIndexOf(Path.DirectorySeparatorChar);
             BmsLogDirectory = ExePath.Remove(index);
             BmsLogDirectory = BmsLogDirectory + "\\Log Files\\";
             // Dashes and underscores stand in for '/' and ':', which Windows file names cannot

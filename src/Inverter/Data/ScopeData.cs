@@ -388,7 +388,7 @@ namespace Inverter.Data
 			// Logs go in "Log Files" beside the executable. File.CreateText throws if that folder
 			// does not exist.
 			fileName	= Application.ExecutablePath;
-			int index	= fileName.LastIndexOf("\\");
+			int index	= fileName.LastIndexOf(Path.DirectorySeparatorChar);
 			fileNameWithPath= fileName.Remove(index);
 			fileNameWithPath += "\\Log Files\\";
 
@@ -431,7 +431,7 @@ namespace Inverter.Data
 			dtfi.TimeSeparator	= "_";			
 							
 			fileName	= Application.ExecutablePath;
-			int index	= fileName.LastIndexOf("\\");
+			int index	= fileName.LastIndexOf(Path.DirectorySeparatorChar);
 			fileNameWithPath= fileName.Remove(index);
 			fileNameWithPath += "\\Log Files\\";
 
