@@ -287,7 +287,7 @@ namespace Inverter
             // board's cell numbering.
             ushort CellNumber = (ushort)CellSelect.SelectedIndex;
 
-            LowEstimate = GetCellVoltage(0,CellNumber);
+            LowEstimate = GetCellVoltage((ushort)(SelectedBMSIndex-1),CellNumber);
             BMSLow.Text = LowEstimate.ToString("0.0000");
 
         }
@@ -295,7 +295,7 @@ namespace Inverter
         {
             ushort CellNumber = (ushort)CellSelect.SelectedIndex;
 
-            HighEstimate = GetCellVoltage(0,CellNumber);
+            HighEstimate = GetCellVoltage((ushort)(SelectedBMSIndex-1),CellNumber);
             BMSHigh.Text = HighEstimate.ToString("0.0000");
         }
         private void CellSelect_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -294,7 +294,7 @@ public class ChargerData
     }
 
     /// <summary>
-    /// Copies only the gains and the two temperature offsets listed here, then sends the result.
+    /// Copies the seven gains and the two temperature offsets, then sends the result.
     /// The other calibration fields keep their last received values.
     /// </summary>
     public void UpdateChargerGainData(ChargerCalibrationRecord newSettings)
@@ -304,6 +304,8 @@ public class ChargerData
         myChargerCalibration.ChargeVoltageGain      = newSettings.ChargeVoltageGain;
         myChargerCalibration.UtilityCurrentGain     = newSettings.UtilityCurrentGain;
         myChargerCalibration.UtilityVoltageGain     = newSettings.UtilityVoltageGain;
+        myChargerCalibration.HeatsinkTempGain       = newSettings.HeatsinkTempGain;
+        myChargerCalibration.InternalTempGain       = newSettings.InternalTempGain;
         myChargerCalibration.HeatsinkTempOffset     = newSettings.HeatsinkTempOffset;
         myChargerCalibration.InternalTempOffset     = newSettings.InternalTempOffset;
 

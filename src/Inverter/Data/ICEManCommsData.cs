@@ -209,10 +209,8 @@ namespace Inverter.Data
                 case (TCPIPMessageType.WRITE_EEPROM_STATUS): ReturnMessage = "Write EEPROM Status:"; break;
                 //Flash messages (Continued)/////////////////////////////////////////////////
 
-                case (TCPIPMessageType.SET_BMS_ADDRESS_ID): 	
+                case (TCPIPMessageType.SET_BMS_ADDRESS_ID): ReturnMessage = "Set Address ID"; break;
 
-				// SET_BMS_ADDRESS_ID falls through to this default, so it is shown as "Unknown 0x"
-				// followed by its value.
 				default    : 	ReturnMessage = "Unknown 0x" + Type.ToString("X"); 	break;
 
 			}

@@ -501,12 +501,9 @@ namespace Inverter.Data
                         MinCellNumber = MinimumVoltageCell;
                         MinCellVoltage = BMSBoardData[BoardIndex].MinimumVoltage;
                     }
-                    else
+                    if (BMSBoardData[BoardIndex].MaximumVoltage > MaxCellVoltage)
                     {
-                        if (BMSBoardData[BoardIndex].MaximumVoltage > MaxCellVoltage)
-                        {
-                           MaxCellVoltage = BMSBoardData[BoardIndex].MaximumVoltage;
-                        }
+                        MaxCellVoltage = BMSBoardData[BoardIndex].MaximumVoltage;
                     }
                 }
 
@@ -739,7 +736,7 @@ namespace Inverter.Data
             short CellIndex, DataIndex;
             // Two header words, two words per cell, and a bias and gain pair for each of four
             // sensors: five cells give 2 + 10 + 8 = 20 words.
-            short NumberDataIndices = (short)((BMSBoardData[0].NumberCells * 2) +
+            short NumberDataIndices = (short)((BMSBoardData[BMSBoardIndex].NumberCells * 2) +
                 4 * 2 + 2);
 
             TCPIPMessageRecord BiasGainMessage = new TCPIPMessageRecord(
@@ -750,7 +747,7 @@ namespace Inverter.Data
             BiasGainMessage.Data[1] = (short)BMSBoardData[BMSBoardIndex].NumberCells;
 
             for (CellIndex = 0, DataIndex = 2;
-                CellIndex < BMSBoardData[0].NumberCells; CellIndex++)
+                CellIndex < BMSBoardData[BMSBoardIndex].NumberCells; CellIndex++)
             {
                 BiasGainMessage.Data[DataIndex++] = BMSBoardData[BMSBoardIndex].Cell[CellIndex].Bias;
                 BiasGainMessage.Data[DataIndex++] =
@@ -773,7 +770,7 @@ namespace Inverter.Data
         *********************************************************************************/
         public double GetCellVoltage(ushort BoardIndex, ushort CellNumber)
         {
-            double CellVoltage = BMSBoardData[0].Cell[CellNumber].Voltage;
+            double CellVoltage = BMSBoardData[BoardIndex].Cell[CellNumber].Voltage;
 
             return CellVoltage;
         }

@@ -286,7 +286,7 @@ namespace Inverter.Data
 			else
 				AxisMin		=	Interval * ((int)(minimumValue/Interval) - 1);
 
-			yAxis = new AxisRecord(AxisMin, AxisMax, minimumValue, maximumValue, Interval);
+			yAxis = new AxisRecord(AxisMin, AxisMax, GetMinimumValue(scopeData), maximumValue, Interval);
 		}
 
 		public void LinkYAxisInformation(ref AxisRecord y1Axis, ref AxisRecord y2Axis)
