@@ -7,7 +7,12 @@ namespace Inverter
     // TEMPORARY PLACEHOLDER for the base build: the main-window issue replaces this file.
     public partial class MainScreen : Form
     {
-        private void SettingsButton_Click(object sender, EventArgs e) { }
+        private void SettingsButton_Click(object sender, EventArgs e)
+        {
+            Settings SettingsWindow = new Settings(chargerData, driveSettings, batteryData, driveData, firmwareData, ICEManHandle, RS485Handle);
+            SettingsWindow.ShowDialog();
+            SettingsWindow.Dispose();
+        }
         private void CalibrationButton_Click(object sender, EventArgs e) { }
         private void DiagnosticsButton_Click(object sender, EventArgs e) { }
         private void ScopeButton_Click(object sender, EventArgs e) { }

@@ -371,5 +371,337 @@ namespace Inverter
 
 		private Inverter.Data.DelegateGetPhaseInformation GetPhaseInformation;
 		#endregion
+
+		#region Event Handlers
+		/// <summary>
+		/// Shows the records held now and the connection settings, then asks the board for its
+		/// three settings records; the timer shows each reply when it arrives.
+		/// </summary>
+		private void Settings_Load(object sender, System.EventArgs e)
+		{
+			bool Result;
+			DriveSettings = GetDriveSettings(out Result);
+			ChargerSettings = GetChargerSettings(out Result);
+			PackMasterSettings = GetPackMasterSettings(out Result);
+			ShowDriveSettings();
+			ShowChargerSettings();
+			ShowPackMasterSettings();
+
+			byte[] Address = DriveSettings.TCPIPAddress.GetAddressBytes();
+			TCPIPAddress0.Value = Address[0];
+			TCPIPAddress1.Value = Address[1];
+			TCPIPAddress2.Value = Address[2];
+			TCPIPAddress3.Value = Address[3];
+			PortIDBox.SelectedIndex = GetIndexFromName(DriveSettings.RS485ComPortName);
+			BaudRateBox.SelectedIndex = GetIndexFromBaudRate(DriveSettings.RS485ComBaudRate);
+			NodeAddress.Value = DriveSettings.RS485NodeAddress;
+			RS485ActiveCheckBox.Checked = DriveSettings.RS485CommsActive;
+			PowerUnits.SelectedIndex = (int)DriveSettings.PowerMeterUnits;
+			LoadComplete = true;
+
+			ICEManHandle.SendRequestMessage(Inverter.ICEManComms.RequestDataType.DRIVE_SETTINGS_DATA, Inverter.Data.BMSDataType.NONE);
+			ICEManHandle.SendRequestMessage(Inverter.ICEManComms.RequestDataType.CHARGER_SETTINGS_DATA, Inverter.Data.BMSDataType.NONE);
+			ICEManHandle.SendRequestMessage(Inverter.ICEManComms.RequestDataType.PACKMASTER_SETTINGS_DATA, Inverter.Data.BMSDataType.NONE);
+
+			SettingsUpdateTimer = new System.Threading.Timer(new System.Threading.TimerCallback(SettingsUpdateTimer_Elapsed), null, 500, 500);
+		}
+
+		private void SettingsUpdateTimer_Elapsed(object State)
+		{
+			BeginInvoke(new MethodInvoker(UpdateSettingsFields));
+		}
+
+		/// <summary>
+		/// Fills a tab's fields only when its record changed since the last read, so what the user
+		/// is typing stays until a new reply comes.
+		/// </summary>
+		private void UpdateSettingsFields()
+		{
+			bool Result;
+			DriveSettings = GetDriveSettings(out Result);
+			if (Result)	ShowDriveSettings();
+			ChargerSettings = GetChargerSettings(out Result);
+			if (Result)	ShowChargerSettings();
+			PackMasterSettings = GetPackMasterSettings(out Result);
+			if (Result)	ShowPackMasterSettings();
+		}
+
+		private void ShowDriveSettings()
+		{
+			RotorInductance.Value = Convert.ToDecimal(DriveSettings.RotorInductance);
+			RotorResistance.Value = Convert.ToDecimal(DriveSettings.RotorResistance);
+			MaximumMotorSpeed.Value = Convert.ToDecimal(DriveSettings.MaximumMotorSpeed);
+			MaximumMotorCurrent.Value = Convert.ToDecimal(DriveSettings.MaximumMotorCurrent);
+			MaximumMotorVoltage.Value = Convert.ToDecimal(DriveSettings.MaximumMotorVoltage);
+			VoltsPerRadSecond.Value = Convert.ToDecimal(DriveSettings.VoltsPerRadSecond);
+			RGBrakingMode.SelectedIndex = (int)DriveSettings.RGBrakingMode;
+			MaximumBrakeCurrent.Value = Convert.ToDecimal(DriveSettings.MaximumBrakeCurrent);
+			Aux1Action.SelectedIndex = (int)DriveSettings.Aux1ControlAction;
+			Aux2Action.SelectedIndex = (int)DriveSettings.Aux2ControlAction;
+			Aux3Action.SelectedIndex = (int)DriveSettings.Aux3ControlAction;
+			Aux4Action.SelectedIndex = (int)DriveSettings.Aux4ControlAction;
+			Aux2PulseAdjust.Value = Convert.ToDecimal(DriveSettings.Aux2PulseAdjust);
+			Aux4PulseAdjust.Value = Convert.ToDecimal(DriveSettings.Aux4PulseAdjust);
+			EconomyScrollBar.Value = DriveSettings.EcoModeThrottle;
+			SportModeScrollBar.Value = DriveSettings.SportModeThrottle;
+			MotorRotationCombo.SelectedIndex = (int)DriveSettings.MotorRunDirection;
+			MinimumDCLinkVoltage.Value = Convert.ToDecimal(DriveSettings.MinimumLinkVoltage);
+		}
+
+		private void ShowChargerSettings()
+		{
+			MaximumChargePower.Value = Convert.ToDecimal(ChargerSettings.MaximumChargePower);
+			MinimumChargeCurrent.Value = Convert.ToDecimal(ChargerSettings.MinimumChargeCurrent);
+			MaximumChargeCurrent.Value = Convert.ToDecimal(ChargerSettings.MaximumChargeCurrent);
+			MaximumChargeVoltage.Value = Convert.ToDecimal(ChargerSettings.MaximumChargeVoltage);
+			UtilityConnectAction.SelectedIndex = (int)ChargerSettings.UtilityConnectAction;
+			ImportPowerLimit.Value = Convert.ToDecimal(ChargerSettings.MaximumUtilityPowerIn);
+			MinimumACVoltage.Value = Convert.ToDecimal(ChargerSettings.MinimumUtilityVoltage);
+			MaximumACVoltage.Value = Convert.ToDecimal(ChargerSettings.MaximumUtilityVoltage);
+			MinimumACFrequency.Value = Convert.ToDecimal(ChargerSettings.MinimumUtilityFrequency);
+			MaximumACFrequency.Value = Convert.ToDecimal(ChargerSettings.MaximumUtilityFrequency);
+		}
+
+		private void ShowPackMasterSettings()
+		{
+			LVBatteryCapacity.Value = PackMasterSettings.LVBatteryCapacity;
+			AutoTopUpThreshold.Value = PackMasterSettings.AutoTopUpThreshold;
+			AutoTopUpVoltage.Value = Convert.ToDecimal(PackMasterSettings.AutoTopUpVoltage);
+			MinLVChargeCurrent.Value = Convert.ToDecimal(PackMasterSettings.MinLVChargeCurrent);
+			MaxLVChargeCurrent.Value = Convert.ToDecimal(PackMasterSettings.MaxLVChargeCurrent);
+			MaxLVChargeVoltage.Value = Convert.ToDecimal(PackMasterSettings.MaxLVChargeVoltage);
+			HVAmpHourCapacity.Value = PackMasterSettings.HVAmpHourCapacity;
+			HVFullPackVoltage.Value = PackMasterSettings.HVFullPackVoltage;
+			HVLowFuelThreshold.Value = PackMasterSettings.HVLowFuelThreshold;
+			FuelGaugeZeroVoltage.Value = Convert.ToDecimal(PackMasterSettings.FuelGaugeZeroVoltage);
+			FuelGaugeFullVoltage.Value = Convert.ToDecimal(PackMasterSettings.FuelGaugeFullVoltage);
+		}
+
+		private void ApplyDriveSettingsButton_Click(object sender, System.EventArgs e)
+		{
+			DriveSettings.RotorInductance = (float)RotorInductance.Value;
+			DriveSettings.RotorResistance = (float)RotorResistance.Value;
+			DriveSettings.MaximumMotorSpeed = (float)MaximumMotorSpeed.Value;
+			DriveSettings.MaximumMotorCurrent = (float)MaximumMotorCurrent.Value;
+			DriveSettings.MaximumMotorVoltage = (float)MaximumMotorVoltage.Value;
+			DriveSettings.VoltsPerRadSecond = (float)VoltsPerRadSecond.Value;
+			DriveSettings.RGBrakingMode = (Inverter.Data.BrakingAction)RGBrakingMode.SelectedIndex;
+			DriveSettings.MaximumBrakeCurrent = (float)MaximumBrakeCurrent.Value;
+			DriveSettings.Aux1ControlAction = (Inverter.Data.ControlAction)Aux1Action.SelectedIndex;
+			DriveSettings.Aux2ControlAction = (Inverter.Data.ControlAction)Aux2Action.SelectedIndex;
+			DriveSettings.Aux3ControlAction = (Inverter.Data.ControlAction)Aux3Action.SelectedIndex;
+			DriveSettings.Aux4ControlAction = (Inverter.Data.ControlAction)Aux4Action.SelectedIndex;
+			DriveSettings.Aux2PulseAdjust = (float)Aux2PulseAdjust.Value;
+			DriveSettings.Aux4PulseAdjust = (float)Aux4PulseAdjust.Value;
+			DriveSettings.EcoModeThrottle = (ushort)EconomyScrollBar.Value;
+			DriveSettings.SportModeThrottle = (ushort)SportModeScrollBar.Value;
+			DriveSettings.MotorRunDirection = (Inverter.Data.MotorRotation)MotorRotationCombo.SelectedIndex;
+			DriveSettings.MinimumLinkVoltage = (float)MinimumDCLinkVoltage.Value;
+			ApplyDriveSettings(DriveSettings);
+		}
+
+		private void ApplyDefaultDriveSettingsButton_Click(object sender, System.EventArgs e)
+		{
+			DriveSettings = new Inverter.Data.DriveSettingsRecord(true);
+			ShowDriveSettings();
+		}
+
+		private void ApplyChargerSettingsButton_Click(object sender, System.EventArgs e)
+		{
+			ChargerSettings.MaximumChargePower = (float)MaximumChargePower.Value;
+			ChargerSettings.MinimumChargeCurrent = (float)MinimumChargeCurrent.Value;
+			ChargerSettings.MaximumChargeCurrent = (float)MaximumChargeCurrent.Value;
+			ChargerSettings.MaximumChargeVoltage = (float)MaximumChargeVoltage.Value;
+			ChargerSettings.UtilityConnectAction = (Inverter.Data.PowerUpAction)UtilityConnectAction.SelectedIndex;
+			ChargerSettings.MaximumUtilityPowerIn = (float)ImportPowerLimit.Value;
+			ChargerSettings.MinimumUtilityVoltage = (float)MinimumACVoltage.Value;
+			ChargerSettings.MaximumUtilityVoltage = (float)MaximumACVoltage.Value;
+			ChargerSettings.MinimumUtilityFrequency = (float)MinimumACFrequency.Value;
+			ChargerSettings.MaximumUtilityFrequency = (float)MaximumACFrequency.Value;
+			ApplyChargerSettings(ChargerSettings);
+		}
+
+		private void ApplyPackMasterSettingsButton_Click(object sender, System.EventArgs e)
+		{
+			PackMasterSettings.LVBatteryCapacity = (int)LVBatteryCapacity.Value;
+			PackMasterSettings.AutoTopUpThreshold = (int)AutoTopUpThreshold.Value;
+			PackMasterSettings.AutoTopUpVoltage = (float)AutoTopUpVoltage.Value;
+			PackMasterSettings.MinLVChargeCurrent = (float)MinLVChargeCurrent.Value;
+			PackMasterSettings.MaxLVChargeCurrent = (float)MaxLVChargeCurrent.Value;
+			PackMasterSettings.MaxLVChargeVoltage = (float)MaxLVChargeVoltage.Value;
+			PackMasterSettings.HVAmpHourCapacity = (int)HVAmpHourCapacity.Value;
+			PackMasterSettings.HVFullPackVoltage = (int)HVFullPackVoltage.Value;
+			PackMasterSettings.HVLowFuelThreshold = (int)HVLowFuelThreshold.Value;
+			PackMasterSettings.FuelGaugeZeroVoltage = (float)FuelGaugeZeroVoltage.Value;
+			PackMasterSettings.FuelGaugeFullVoltage = (float)FuelGaugeFullVoltage.Value;
+			ApplyPackMasterSettings(PackMasterSettings);
+		}
+
+		private void StartLVCharging_Click(object sender, System.EventArgs e)
+		{
+			ICEManHandle.SendUserCommandMessage(Inverter.Data.UserCommandType.START_LV_CHARGING);
+		}
+
+		private void StopLVCharging_Click(object sender, System.EventArgs e)
+		{
+			ICEManHandle.SendUserCommandMessage(Inverter.Data.UserCommandType.STOP_LV_CHARGING);
+		}
+
+		private void RunFaultTest_Click(object sender, System.EventArgs e)
+		{
+			ICEManHandle.SendUserCommandMessage(Inverter.Data.UserCommandType.RUN_GND_FAULT_TEST);
+		}
+
+		private void SetLVPackLevel_Click(object sender, System.EventArgs e)
+		{
+			SendPackChargeLevel(Inverter.Data.PackType.LV_BATTERY_PACK, LVPackLevel.Value);
+		}
+
+		private void SetHVPackLevel_Click(object sender, System.EventArgs e)
+		{
+			SendPackChargeLevel(Inverter.Data.PackType.HV_BATTERY_PACK, HVPackLevel.Value);
+		}
+
+		/// <summary>
+		/// Data[0] holds the user command code, Data[1] the pack and Data[2] its charge level.
+		/// </summary>
+		private void SendPackChargeLevel(Inverter.Data.PackType Pack, decimal Level)
+		{
+			Inverter.ICEManComms.TCPIPMessageRecord TCPIPMessage = new Inverter.ICEManComms.TCPIPMessageRecord(Inverter.Data.TCPIPMessageType.SEND_USER_COMMAND, 3);
+			TCPIPMessage.Data[0] = (short)Inverter.Data.UserCommandType.SET_PACK_CHARGE_LEVEL;
+			TCPIPMessage.Data[1] = (short)Pack;
+			TCPIPMessage.Data[2] = (short)Level;
+			SendICEManMessage(TCPIPMessage);
+		}
+
+		/// <summary>
+		/// The address is kept in the drive settings, which MainScreen writes to the settings file
+		/// on closing; the board is reached there on the next start.
+		/// </summary>
+		private void TCPIPAddress_ValueChanged(object sender, System.EventArgs e)
+		{
+			if (!LoadComplete)	return;
+			driveSettings.myDriveSettings.TCPIPAddress = new System.Net.IPAddress(new byte[4] { (byte)TCPIPAddress0.Value, (byte)TCPIPAddress1.Value, (byte)TCPIPAddress2.Value, (byte)TCPIPAddress3.Value });
+		}
+
+		private void PortIDBox_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if (!LoadComplete)	return;
+			driveSettings.myDriveSettings.RS485ComPortName = PortIDBox.Text;
+		}
+
+		private void RS485ActiveCheckBox_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (!LoadComplete)	return;
+			SetRS485CommsState(RS485ActiveCheckBox.Checked);
+		}
+
+		private void PowerUnits_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if (!LoadComplete)	return;
+			driveSettings.myDriveSettings.PowerMeterUnits = (Inverter.Data.PowerUnits)PowerUnits.SelectedIndex;
+		}
+
+        private void NodeAddress_ValueChanged(object sender, System.EventArgs e)
+        {
+            if (!LoadComplete)  return;
+            driveSettings.myDriveSettings.RS485NodeAddress = (int)NodeAddress.Value;
+            RS485Handle.UpdateNodeAddress((byte)NodeAddress.Value);
+        }
+        private void BaudRateBox_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            if (!LoadComplete)  return;
+            driveSettings.myDriveSettings.RS485ComBaudRate = GetBaudRateFromIndex(BaudRateBox.SelectedIndex);
+        }
+
+    	private int GetBRRValue(int Index)
+	    {
+		    int	BRRvalue;
+		    // Divisor per baud-rate index for a 16 MHz clock. Indexes outside 0 to 8 fall back to
+		    // the 57600 value, the same fallback used by GetBaudRateFromIndex.
+		    if(Index == 0)		BRRvalue = 3905;	//2400 BAUD ( 16.0MHZ clock )
+		    else if(Index == 1)	BRRvalue = 1952;	//4800 BAUD
+		    else if(Index == 2)	BRRvalue = 976;		//9600 BAUD
+		    else if(Index == 3)	BRRvalue = 650;		//14400 BAUD
+		    else if(Index == 4)	BRRvalue = 487;		//19200 BAUD
+    		else if(Index == 5)	BRRvalue = 243;		//38400 BAUD
+		    else if(Index == 6)	BRRvalue = 162;		//57600 BAUD
+    		else if(Index == 7)	BRRvalue = 80;		//115200 BAUD
+            else if(Index == 8) BRRvalue = 72;      //128000 BAUD
+        	else				BRRvalue = 162;		//57600 BAUD
+            
+            return(BRRvalue);
+	    }
+
+        public int GetIndexFromBaudRate(int BaudRate)
+        {
+            int Index = 0;
+            switch(BaudRate)
+            {
+                case 2400:  Index = 0;   break;
+                case 4800:  Index = 1;   break;
+                case 9600:  Index = 2;   break;
+                case 14400: Index = 3;   break;
+                case 19200: Index = 4;   break;
+                case 38400: Index = 5;   break;
+                case 57600: Index = 6;   break;
+                case 115200: Index = 7;   break;
+                case 128000: Index = 8;   break;
+
+                // Index 9 marks an unlisted rate. GetBaudRateFromIndex maps it back to 57600, so a
+                // round trip does not preserve an unknown rate.
+                default:    Index = 9;   break;
+            }
+            return(Index);
+        }
+        public int GetBaudRateFromIndex(int SelectedIndex)
+        {
+            int BaudRate = 0;
+            switch(SelectedIndex)
+            {
+                case 0:  BaudRate = 2400;   break;
+                case 1:  BaudRate = 4800;   break;
+                case 2:  BaudRate = 9600;   break;
+                case 3:  BaudRate = 14400;   break;
+                case 4:  BaudRate = 19200;   break;
+                case 5:  BaudRate = 38400;   break;
+                case 6:  BaudRate = 57600;   break;
+                case 7:  BaudRate = 115200;   break;
+                case 8:  BaudRate = 128000;   break;
+              
+                default:    BaudRate = 57600;   break;
+            }
+            return(BaudRate);
+        }
+        public int GetIndexFromName(string PortName)
+        {
+            int Index = 0;
+            // Unlisted names, including ports above COM8, fall through to index 0, the same as
+            // COM1.
+            if(PortName == "COM1") Index = 0;
+            else if(PortName == "COM2") Index = 1;
+            else if(PortName == "COM3") Index = 2;
+            else if(PortName == "COM4") Index = 3;
+            else if(PortName == "COM5") Index = 4;
+            else if(PortName == "COM6") Index = 5;
+            else if(PortName == "COM7") Index = 6;
+            else if(PortName == "COM8") Index = 7;
+
+            return(Index);
+        }
+
+		private void CloseButton_Click(object sender, System.EventArgs e)
+		{
+			Close();
+		}
+
+		/// <summary>
+		/// Stops the timer whichever way the window closes, so no tick reaches a closed form.
+		/// </summary>
+		private void Settings_Closing(object sender, CancelEventArgs e)
+		{
+			if (SettingsUpdateTimer != null)	SettingsUpdateTimer.Dispose();
+		}
+		#endregion
 	}
 }
