@@ -299,14 +299,14 @@ namespace Inverter {
 		}
 
 		/// <summary>
-		/// A 720x300 graph at the left of the tab page; the axis labels and titles sit left of and
-		/// below the plot rectangle.
+		/// A 680x300 graph at the left of the tab page, clear of the boxes at its right also where the
+		/// form is scaled to its font; the axis labels and titles sit left of and below the plot.
 		/// </summary>
 		private PowerGraphControl AddGraphControl(TabPage Page, int y, Color GraphColor) {
 			PowerGraphControl Graph = new PowerGraphControl();
 			Graph.Location = new Point(3, y);
-			Graph.Size = new Size(720, 300);
-			Graph.SetGraphRectangle(100, 10, 600, 240);
+			Graph.Size = new Size(680, 300);
+			Graph.SetGraphRectangle(100, 10, 550, 240);
 			Graph.SetGraphColor(GraphColor);
 			Page.Controls.Add(Graph);
 			return Graph;
