@@ -18,6 +18,7 @@ using Inverter.Timer;
 
 namespace Inverter.ICEManComms
 {
+	// Bound to DriveSettings.IsRS485Active; no delegate for it was declared elsewhere.
 	public delegate bool DelegateIsRS485Active();
 
 	public class RS485Interface
