@@ -3796,6 +3796,7 @@ namespace Inverter
             PeripheralOFF.Size = new Size(132, 37);
             PeripheralOFF.TabIndex = 15;
             PeripheralOFF.Text = "OFF";
+            PeripheralOFF.Click += new EventHandler(PeripheralOFF_Click);
             // 
             // PeripheralON
             // 
@@ -3806,6 +3807,7 @@ namespace Inverter
             PeripheralON.Size = new Size(132, 37);
             PeripheralON.TabIndex = 14;
             PeripheralON.Text = "ON";
+            PeripheralON.Click += new EventHandler(PeripheralON_Click);
             // 
             // PeripheralBox
             // 

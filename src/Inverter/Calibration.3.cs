@@ -108,90 +108,6 @@ namespace Inverter
             SendICEManMessage(TCPIPMessage);
         }
 
-        private void NodeAddress_ValueChanged(object sender, System.EventArgs e)
-        {
-            if (!LoadComplete)  return;
-        }
-        private void BaudRateBox_SelectedIndexChanged(object sender, System.EventArgs e)
-        {
-            if (!LoadComplete)  return;
-        }
-
-    	private int GetBRRValue(int Index)
-	    {
-		    int	BRRvalue;
-		    // Divisor per baud-rate index for a 16 MHz clock. Indexes outside 0 to 8 fall back to
-		    // the 57600 value, the same fallback used by GetBaudRateFromIndex.
-		    if(Index == 0)		BRRvalue = 3905;	//2400 BAUD ( 16.0MHZ clock )
-		    else if(Index == 1)	BRRvalue = 1952;	//4800 BAUD
-		    else if(Index == 2)	BRRvalue = 976;		//9600 BAUD
-		    else if(Index == 3)	BRRvalue = 650;		//14400 BAUD
-		    else if(Index == 4)	BRRvalue = 487;		//19200 BAUD
-    		else if(Index == 5)	BRRvalue = 243;		//38400 BAUD
-		    else if(Index == 6)	BRRvalue = 162;		//57600 BAUD
-    		else if(Index == 7)	BRRvalue = 80;		//115200 BAUD
-            else if(Index == 8) BRRvalue = 72;      //128000 BAUD
-        	else				BRRvalue = 162;		//57600 BAUD
-            
-            return(BRRvalue);
-	    }
-
-        public int GetIndexFromBaudRate(int BaudRate)
-        {
-            int Index = 0;
-            switch(BaudRate)
-            {
-                case 2400:  Index = 0;   break;
-                case 4800:  Index = 1;   break;
-                case 9600:  Index = 2;   break;
-                case 14400: Index = 3;   break;
-                case 19200: Index = 4;   break;
-                case 38400: Index = 5;   break;
-                case 57600: Index = 6;   break;
-                case 115200: Index = 7;   break;
-                case 128000: Index = 8;   break;
-
-                // Index 9 marks an unlisted rate. GetBaudRateFromIndex maps it back to 57600, so a
-                // round trip does not preserve an unknown rate.
-                default:    Index = 9;   break;
-            }
-            return(Index);
-        }
-        public int GetBaudRateFromIndex(int SelectedIndex)
-        {
-            int BaudRate = 0;
-            switch(SelectedIndex)
-            {
-                case 0:  BaudRate = 2400;   break;
-                case 1:  BaudRate = 4800;   break;
-                case 2:  BaudRate = 9600;   break;
-                case 3:  BaudRate = 14400;   break;
-                case 4:  BaudRate = 19200;   break;
-                case 5:  BaudRate = 38400;   break;
-                case 6:  BaudRate = 57600;   break;
-                case 7:  BaudRate = 115200;   break;
-                case 8:  BaudRate = 128000;   break;
-              
-                default:    BaudRate = 57600;   break;
-            }
-            return(BaudRate);
-        }
-        public int GetIndexFromName(string PortName)
-        {
-            int Index = 0;
-            // Unlisted names, including ports above COM8, fall through to index 0, the same as
-            // COM1.
-            if(PortName == "COM1") Index = 0;
-            else if(PortName == "COM2") Index = 1;
-            else if(PortName == "COM3") Index = 2;
-            else if(PortName == "COM4") Index = 3;
-            else if(PortName == "COM5") Index = 4;
-            else if(PortName == "COM6") Index = 5;
-            else if(PortName == "COM7") Index = 6;
-            else if(PortName == "COM8") Index = 7;
-
-            return(Index);
-        }
         private void UpdateHexListView()
         {
             string[] Lines = new string[18];
@@ -516,6 +432,275 @@ namespace Inverter
                 BMSIndexChanged = true;
                 BMSBoardIndex.Text = SelectedBMSIndex.ToString();
             }
+        }
+
+        private void Settings_Load(object sender, System.EventArgs e)
+        {
+            //  Ask the board for everything the tabs show
+            SendRequestCommand(ICEManComms.RequestDataType.PACKMASTER_CALIBRATION_DATA, Data.BMSDataType.NONE);
+            SendRequestCommand(ICEManComms.RequestDataType.BMS_SYSTEM_DATA, Data.BMSDataType.BIAS_GAIN_DATA);
+            SendRequestCommand(ICEManComms.RequestDataType.DRIVE_CALIBRATION_DATA, Data.BMSDataType.NONE);
+            SendRequestCommand(ICEManComms.RequestDataType.CHARGER_CALIBRATION_DATA, Data.BMSDataType.NONE);
+
+            System.Threading.TimerCallback timerDelegate = new System.Threading.TimerCallback(UpdateTimer_Elapsed);
+            UpdateTimer = new System.Threading.Timer(timerDelegate, null, 500, 500);
+            LoadComplete = true;
+        }
+        private void SendRequestCommand(ICEManComms.RequestDataType Request, Data.BMSDataType DataType)
+        {
+            ICEManComms.TCPIPMessageRecord TCPIPMessage = new ICEManComms.TCPIPMessageRecord(Data.TCPIPMessageType.REQUEST_INFORMATION, 2);
+            TCPIPMessage.Data[0] = (short)Request;
+            TCPIPMessage.Data[1] = (short)DataType;
+            SendICEManMessage(TCPIPMessage);
+        }
+        private void UpdateTimer_Elapsed(object sender)
+        {
+            //  The board stays in firmware update mode while the Firmware tab is shown
+            if(CurrentTabIndex != CalibrationTab.SelectedIndex)
+            {
+                CurrentTabIndex = (ushort)CalibrationTab.SelectedIndex;
+                SetFirmwareMode(CalibrationTab.SelectedTab == FirmwareTapPage);
+            }
+
+            //  Refresh the tab shown; each page writes only the records that changed
+            switch(CurrentTabIndex)
+            {
+                case 0:     UpdatePackMasterTabPage();          break;
+                case 1:     UpdateBMSCalibrationTabPage();      break;
+                case 2:     UpdateDriveCalibrationTabPage();    break;
+                case 3:     UpdateChargerCalibrationTabPage();  break;
+                case 4:     UpdateFirmwareTabPage();            break;
+            }
+        }
+        private void SetFirmwareMode(bool Enter)
+        {
+            //  Only a change of mode is sent to the board
+            if(Enter == FirmwareMode)   return;
+
+            FirmwareMode = Enter;
+            if(FirmwareMode)    SendUpdateCommand(Data.UserCommandType.START_EEPROM_UPDATE);
+            else                SendUpdateCommand(Data.UserCommandType.FINISH_EEPROM_UPDATE);
+        }
+        private void UpdatePackMasterTabPage()
+        {
+            bool Result;
+            PackMasterCalibration = GetPackMasterGainData(out Result);
+            if (Result)
+            {
+                PM_ChargeCurrentOffset.Text = PackMasterCalibration.ChargeCurrentOffset.ToString("0");
+                PM_LVPackCurrentOffset.Text = PackMasterCalibration.LVPackCurrentOffset.ToString("0");
+                PM_HVLinkCurrentOffset.Text = PackMasterCalibration.HVLinkCurrentOffset.ToString("0");
+                PM_HVLinkVoltageOffset.Text = PackMasterCalibration.HVPackVoltageOffset.ToString("0");
+                PM_HVPackCurrentOffset.Text = PackMasterCalibration.HVPackCurrentOffset.ToString("0");
+                PM_ChargeVoltageOffset.Text = PackMasterCalibration.ChargeVoltageOffset.ToString("0");
+                PM_FaultMonitorOffset.Text = PackMasterCalibration.FaultMonitorOffset.ToString("0");
+                PM_TemperatureOffset.Value = PackMasterCalibration.IntTempSensorOffset;
+
+                PM_ChargeCurrentGain.Value = Convert.ToDecimal(PackMasterCalibration.ChargeCurrentGain);
+                PM_LVPackCurrentGain.Value = Convert.ToDecimal(PackMasterCalibration.LVPackCurrentGain);
+                PM_HVLinkCurrentGain.Value = Convert.ToDecimal(PackMasterCalibration.HVLinkCurrentGain);
+                PM_HVLinkVoltageGain.Value = Convert.ToDecimal(PackMasterCalibration.HVLinkVoltageGain);
+                PM_HVPackCurrentGain.Value = Convert.ToDecimal(PackMasterCalibration.HVPackCurrentGain);
+                PM_ChargeVoltageGain.Value = Convert.ToDecimal(PackMasterCalibration.ChargeVoltageGain);
+                PM_FaultMonitorGain.Value = Convert.ToDecimal(PackMasterCalibration.FaultMonitorGain);
+                PM_TemperatureGain.Value = Convert.ToDecimal(PackMasterCalibration.IntTempSensorGain);
+            }
+        }
+        private void UpdatePackMasterGains_Click(object sender, System.EventArgs e)
+        {
+            PackMasterCalibration.ChargeCurrentGain = (float)PM_ChargeCurrentGain.Value;
+            PackMasterCalibration.LVPackCurrentGain = (float)PM_LVPackCurrentGain.Value;
+            PackMasterCalibration.HVLinkCurrentGain = (float)PM_HVLinkCurrentGain.Value;
+            PackMasterCalibration.HVLinkVoltageGain = (float)PM_HVLinkVoltageGain.Value;
+            PackMasterCalibration.HVPackCurrentGain = (float)PM_HVPackCurrentGain.Value;
+            PackMasterCalibration.ChargeVoltageGain = (float)PM_ChargeVoltageGain.Value;
+            PackMasterCalibration.FaultMonitorGain = (float)PM_FaultMonitorGain.Value;
+            PackMasterCalibration.IntTempSensorGain = (float)PM_TemperatureGain.Value;
+            PackMasterCalibration.IntTempSensorOffset = (int)PM_TemperatureOffset.Value;
+
+            ApplyPackMasterGainData(PackMasterCalibration);
+        }
+        private void MeasurePackMasterOffsets_Click(object sender, System.EventArgs e)
+        {
+            SendUpdateCommand(Data.UserCommandType.SAMPLE_ADC_OFFSETS);
+        }
+        private void SavePackMasterGains_Click(object sender, System.EventArgs e)
+        {
+            SendUpdateCommand(Data.UserCommandType.RECORD_ADC_OFFSETS);
+        }
+        private void UpdateBMSCalibrationTabPage()
+        {
+            bool Result;
+            NumericUpDown[] CellGains = { CellOneGain, CellTwoGain, CellThreeGain, CellFourGain, CellFiveGain, CellSixGain, CellSevenGain, CellEightGain };
+            NumericUpDown[] CellBiases = { CellOneBias, CellTwoBias, CellThreeBias, CellFourBias, CellFiveBias, CellSixBias, CellSevenBias, CellEightBias };
+            NumericUpDown[] SensorGains = { SensorOneGain, SensorTwoGain, SensorThreeGain, SensorFourGain };
+            NumericUpDown[] SensorBiases = { SensorOneBias, SensorTwoBias, SensorThreeBias, SensorFourBias };
+
+            BMSBoard = GetBMSBoardRecord(SelectedBMSIndex, out NumberBMSBoards, out Result);
+            if (Result || BMSIndexChanged)
+            {
+                BMSIndexChanged = false;
+                //  Cell gain words count in units of 0.0001
+                for(int Index = 0; Index < CellGains.Length; Index++)
+                {
+                    CellGains[Index].Value = (decimal)BMSBoard.Cell[Index].Gain / 10000;
+                    CellBiases[Index].Value = BMSBoard.Cell[Index].Bias;
+                }
+                for(int Index = 0; Index < SensorGains.Length; Index++)
+                {
+                    SensorGains[Index].Value = BMSBoard.Sensor[Index].SensorGain;
+                    SensorBiases[Index].Value = BMSBoard.Sensor[Index].SensorBias;
+                }
+                UniqueID1.Value = BMSBoard.UniqueID1;
+                UniqueID2.Value = BMSBoard.UniqueID2;
+                UniqueID3.Value = BMSBoard.UniqueID3;
+                UniqueID4.Value = BMSBoard.UniqueID4;
+                NumberCells.Value = BMSBoard.NumberCells;
+                BMSBoardAddress.Value = BMSBoard.AddressID;
+                BMSBoardIndex.Text = SelectedBMSIndex.ToString();
+
+                AckBMSBoardSettings();
+            }
+        }
+        private void UpdateBMSGainData_Click(object sender, System.EventArgs e)
+        {
+            NumericUpDown[] CellGains = { CellOneGain, CellTwoGain, CellThreeGain, CellFourGain, CellFiveGain, CellSixGain, CellSevenGain, CellEightGain };
+            NumericUpDown[] CellBiases = { CellOneBias, CellTwoBias, CellThreeBias, CellFourBias, CellFiveBias, CellSixBias, CellSevenBias, CellEightBias };
+            NumericUpDown[] SensorGains = { SensorOneGain, SensorTwoGain, SensorThreeGain, SensorFourGain };
+            NumericUpDown[] SensorBiases = { SensorOneBias, SensorTwoBias, SensorThreeBias, SensorFourBias };
+
+            //  Back to gain words, rounded so a gain shown and sent back keeps its word
+            for(int Index = 0; Index < CellGains.Length; Index++)
+            {
+                BMSBoard.Cell[Index].Gain = (double)Math.Round(CellGains[Index].Value * 10000);
+                BMSBoard.Cell[Index].Bias = (short)Math.Round(CellBiases[Index].Value);
+            }
+            for(int Index = 0; Index < SensorGains.Length; Index++)
+            {
+                BMSBoard.Sensor[Index].SensorGain = (ushort)SensorGains[Index].Value;
+                BMSBoard.Sensor[Index].SensorBias = (ushort)SensorBiases[Index].Value;
+            }
+
+            UpdateBMSBiasGain(BMSBoard, SelectedBMSIndex, true);
+        }
+        private void UpdateDriveGains_Click(object sender, System.EventArgs e)
+        {
+            DriveCalibration.KTY1TempGain = (float)KTYOneGain.Value;
+            DriveCalibration.KTY2TempGain = (float)KTYTwoGain.Value;
+            DriveCalibration.KTY1TempOffset = (float)KTYOneOffset.Value;
+            DriveCalibration.KTY2TempOffset = (float)KTYTwoOffset.Value;
+            DriveCalibration.BrakePressureOffset = (int)BrakePressureOffset.Value;
+            DriveCalibration.ThrottleLevelOffset = (int)ThrottleLevelOffset.Value;
+
+            DriveCalibration.Aux1CurrentGain = (float)Aux1CurrentGain.Value;
+            DriveCalibration.Aux2CurrentGain = (float)Aux2CurrentGain.Value;
+            DriveCalibration.Aux3CurrentGain = (float)Aux3CurrentGain.Value;
+            DriveCalibration.Aux4CurrentGain = (float)Aux4CurrentGain.Value;
+            DriveCalibration.LegACurrentGain = (float)LegACurrentGain.Value;
+            DriveCalibration.LegBCurrentGain = (float)LegBCurrentGain.Value;
+            DriveCalibration.LegCCurrentGain = (float)LegCCurrentGain.Value;
+            DriveCalibration.LegAVoltageGain = (float)LegAVoltageGain.Value;
+            DriveCalibration.LegBVoltageGain = (float)LegBVoltageGain.Value;
+            DriveCalibration.LegCVoltageGain = (float)LegCVoltageGain.Value;
+            DriveCalibration.DCBusVoltageGain = (float)DCLinkVoltageGain.Value;
+            DriveCalibration.BrakePressureGain = (float)BrakePressureGain.Value;
+            DriveCalibration.ThrottleLevelGain = (float)ThrottleLevelGain.Value;
+
+            ApplyDriveCalibration(DriveCalibration);
+        }
+        private void MeasureDriveOffsets_Click(object sender, System.EventArgs e)
+        {
+            SendUpdateCommand(Data.UserCommandType.SAMPLE_ACI_OFFSETS);
+        }
+        private void SaveDriveGains_Click(object sender, System.EventArgs e)
+        {
+            SendUpdateCommand(Data.UserCommandType.RECORD_ADC_OFFSETS);
+        }
+        private void SaveDriveConfiguration_Click(object sender, System.EventArgs e)
+        {
+            DriveConfig.DriverBoardMajor = (int)DriverVersionMajor.Value;
+            DriveConfig.DriverBoardMinor = (int)DriverVersionMinor.Value;
+            DriveConfig.DCLinkBoardMajor = (int)DCLinkVersionMajor.Value;
+            DriveConfig.DCLinkBoardMinor = (int)DCLinkVersionMinor.Value;
+            DriveConfig.InterfaceBoardMajor = (int)InterfaceVersionMajor.Value;
+            DriveConfig.InterfaceBoardMinor = (int)InterfaceVersionMinor.Value;
+            DriveConfig.ICEManEVBoardMajor = (int)ICEManEVVersionMajor.Value;
+            DriveConfig.ICEManEVBoardMinor = (int)ICEManEVVersionMinor.Value;
+            DriveConfig.IGBTCurrentLimit = (int)IGBTCurrentLimit.Value;
+            DriveConfig.OverCurrentLimit = (int)OverCurrentLimit.Value;
+            DriveConfig.DeratingReferenceA = (int)DeratingReferenceA.Value;
+            DriveConfig.DeratingReferenceB = (int)DeratingReferenceB.Value;
+            DriveConfig.DeratingReferenceC = (int)DeratingReferenceC.Value;
+
+            ApplyDriveConfig(DriveConfig);
+        }
+        private void UpdateChargerCalibrationTabPage()
+        {
+            bool Result;
+            ChargerCalibration = GetChargerCalibration(out Result);
+            if (Result)
+            {
+                UtilityCurrentOffset.Text = ChargerCalibration.UtilityCurrentOffset.ToString("0");
+                UtilityVoltageOffset.Text = ChargerCalibration.UtilityVoltageOffset.ToString("0");
+                DCBusVoltageOffset.Text = ChargerCalibration.DCBusVoltageOffset.ToString("0");
+                ChargeCurrentOffset.Text = ChargerCalibration.ChargeCurrentOffset.ToString("0");
+                ChargeVoltageOffset.Text = ChargerCalibration.ChargeVoltageOffset.ToString("0");
+                HeatsinkTempOffset.Value = ChargerCalibration.HeatsinkTempOffset;
+                InternalTempOffset.Value = ChargerCalibration.InternalTempOffset;
+
+                UtilityCurrentGain.Value = Convert.ToDecimal(ChargerCalibration.UtilityCurrentGain);
+                UtilityVoltageGain.Value = Convert.ToDecimal(ChargerCalibration.UtilityVoltageGain);
+                DCBusVoltageGain.Value = Convert.ToDecimal(ChargerCalibration.DCBusVoltageGain);
+                ChargeCurrentGain.Value = Convert.ToDecimal(ChargerCalibration.ChargeCurrentGain);
+                ChargeVoltageGain.Value = Convert.ToDecimal(ChargerCalibration.ChargeVoltageGain);
+                HeatsinkTempGain.Value = Convert.ToDecimal(ChargerCalibration.HeatsinkTempGain);
+                InternalTempGain.Value = Convert.ToDecimal(ChargerCalibration.InternalTempGain);
+            }
+        }
+        private void UpdateChargerGains_Click(object sender, System.EventArgs e)
+        {
+            ChargerCalibration.UtilityCurrentGain = (float)UtilityCurrentGain.Value;
+            ChargerCalibration.UtilityVoltageGain = (float)UtilityVoltageGain.Value;
+            ChargerCalibration.DCBusVoltageGain = (float)DCBusVoltageGain.Value;
+            ChargerCalibration.ChargeCurrentGain = (float)ChargeCurrentGain.Value;
+            ChargerCalibration.ChargeVoltageGain = (float)ChargeVoltageGain.Value;
+            ChargerCalibration.HeatsinkTempGain = (float)HeatsinkTempGain.Value;
+            ChargerCalibration.InternalTempGain = (float)InternalTempGain.Value;
+            ChargerCalibration.HeatsinkTempOffset = (int)HeatsinkTempOffset.Value;
+            ChargerCalibration.InternalTempOffset = (int)InternalTempOffset.Value;
+
+            UpdateChargerGainData(ChargerCalibration);
+        }
+        private void MeasureChargerOffsets_Click(object sender, System.EventArgs e)
+        {
+            SendUpdateCommand(Data.UserCommandType.SAMPLE_ADC_OFFSETS);
+        }
+        private void SaveChargerGains_Click(object sender, System.EventArgs e)
+        {
+            SendUpdateCommand(Data.UserCommandType.RECORD_ADC_OFFSETS);
+        }
+        private void UpdateFirmwareTabPage()
+        {
+            Status.Text = firmwareData.StatusText;
+            Progress.Value = (int)firmwareData.TaskProgress;
+            WriteEnable.Text = firmwareData.WriteEnableBit.ToString();
+            BlockProtect.Text = firmwareData.BlockProtectBits.ToString();
+            WriteProtectEnable.Text = firmwareData.WriteProtectBit.ToString();
+
+            if(UpdateHexView)
+            {
+                UpdateHexView = false;
+                UpdateHexListView();
+            }
+        }
+        private void Cancel_Click(object sender, System.EventArgs e)
+        {
+            if(UpdateTimer != null)
+            {
+                UpdateTimer.Dispose();
+            }
+            SetFirmwareMode(false);
+            Close();
         }
 	}
 }

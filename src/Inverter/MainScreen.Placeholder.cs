@@ -8,7 +8,11 @@ namespace Inverter
     public partial class MainScreen : Form
     {
         private void SettingsButton_Click(object sender, EventArgs e) { }
-        private void CalibrationButton_Click(object sender, EventArgs e) { }
+        private void CalibrationButton_Click(object sender, EventArgs e) {
+			Calibration CalibrationForm = new Calibration(driveSettings, batteryData, chargerData,
+				driveData, firmwareData, ICEManHandle, RS485Handle);
+			CalibrationForm.Show();
+		}
         private void DiagnosticsButton_Click(object sender, EventArgs e) { }
         private void ScopeButton_Click(object sender, EventArgs e) { }
         private void ShutDownButton_Click(object sender, EventArgs e) { }
