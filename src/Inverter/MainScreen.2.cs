@@ -486,6 +486,10 @@ namespace Inverter {
 		}
 
 		private void CalibrationButton_Click(object sender, EventArgs e) {
+			Calibration CalibrationForm = new Calibration(driveSettings, batteryData, chargerData,
+				driveData, firmwareData, ICEManHandle, RS485Handle);
+			CalibrationForm.Show();
+			return;
 		}
 
 		private void DiagnosticsButton_Click(object sender, EventArgs e) {
