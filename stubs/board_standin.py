@@ -30,7 +30,9 @@ import threading
 import time
 import tty
 
-# RS485 frame: SOF, address, command, length (words), words hi/lo, check lo/hi, CR, LF.
+# RS485 frame (as RS485Interface.cs states it): SOF, address, command, length (words), words
+# hi/lo, check lo/hi, CR, LF. The node answers with the same command; a bad check is answered with
+# SEND_LRC_ERROR, and SEND_LRC_ERROR from the host gets the last answer again.
 RS485_SOF = 0x3A
 RS485_CR, RS485_LF = 0x0D, 0x0A
 
@@ -788,6 +790,7 @@ class RS485Side:
 
     def __init__(self, board, path, node, verbose):
         self.board, self.path, self.node, self.verbose = board, path, node, verbose
+        self.last = None
         self.master, self.slave = os.openpty()
         tty.setraw(self.slave)
         name = os.ttyname(self.slave)
@@ -859,9 +862,11 @@ class RS485Side:
             with self.board.lock:
                 self.board.rs485_lrc += 1
             reply = (SEND_LRC_ERROR, [command])
+        elif command == SEND_LRC_ERROR and self.last:
+            reply = self.last
         else:
             words = list(struct.unpack('>%dh' % n, raw[4:4 + 2 * n]))
-            reply = self.answer(address, command, words)
+            reply = self.last = self.answer(address, command, words)
         self.log('command %d -> %d %s' % (command, reply[0], reply[1]))
         os.write(self.master, self.frame(self.node, reply[0], reply[1]))
 
