@@ -91,7 +91,7 @@ GET_HARDWARE_STATUS, GET_OPERATING_DATA, SEND_LRC_ERROR, GET_TCPIP_STATUS, RESET
 RS485_UNKNOWN = 0xF0
 
 MAX_WRITE = 2048     # the program reads 2048 bytes at a time and never joins a split frame
-WRITE_GAP = 0.02     # pause after each frame, so frames do not pile up between its reads
+WRITE_GAP = 0.01     # pause after each frame
 
 
 def r(x):
@@ -719,6 +719,21 @@ class TCPSide:
             conn.close()
             self.log('program disconnected')
 
+    def unread(self, conn):
+        """Bytes the program has not read yet (its socket's rx_queue in /proc/net/tcp), so that
+        what waits for its next read, with the next frame, never passes MAX_WRITE."""
+        try:
+            host, port = conn.getpeername()[:2]
+            key = '%08X:%04X' % (struct.unpack('<I', socket.inet_aton(host))[0], port)
+            with open('/proc/net/tcp') as table:
+                for line in table:
+                    fields = line.split()
+                    if fields[1] == key:
+                        return int(fields[4].split(':')[1], 16)
+        except (OSError, ValueError, IndexError):
+            pass
+        return 0
+
     def writer(self, conn):
         while True:
             with self.cond:
@@ -730,6 +745,10 @@ class TCPSide:
                 self.board.queue_len = len(self.out)
             data = encode(typ, words)
             assert len(data) <= MAX_WRITE
+            for _ in range(500):
+                if self.unread(conn) + len(data) <= MAX_WRITE:
+                    break
+                time.sleep(0.01)
             try:
                 conn.sendall(data)
             except OSError:
@@ -770,16 +789,21 @@ class TCPSide:
                 self.send(replies)
 
     def ticker(self):
-        tick = 0
+        tick, seen = 0, None
         while True:
             time.sleep(0.5)
-            tick += 1
-            with self.cond:
-                if self.conn is None:
-                    continue
             with self.board.lock:
                 self.board.advance()
+            with self.cond:
+                if self.conn is not seen:
+                    tick, seen = 0, self.conn
+                if self.conn is None or len(self.out) > 200:
+                    continue
+            tick += 1
+            with self.board.lock:
                 frames = self.board.status_frames()
+                if tick % 20 == 1:
+                    frames.append(self.board.f_board_data())   # its own BMS poll every 10 s
                 if self.board.scope_mode != SCOPE_OFF and tick % 2 == 0:
                     frames += self.board.scope_set()
             self.send(frames)
