@@ -175,10 +175,9 @@ class Board:
         self.eeprom = bytearray(b'\xff' * 65536)
         self.scope_mode, self.scope_phase = SCOPE_OFF, 0.0
         # link counters (the same numbers go out over TCP/IP and RS485)
-        self.rx_frames = self.rx_bytes = self.tx_frames = self.bad_frames = 0
+        self.rx_frames = self.rx_bytes = self.bad_frames = 0
         self.connected = False
         self.queue_len = 0
-        self.rs485_rx = self.rs485_lrc = 0
 
     # ---- simulated measurements -------------------------------------------------------------
     def now(self):
@@ -186,7 +185,7 @@ class Board:
 
     def set_error(self, code, value):
         self.error, self.error_value, self.error_time = code, value, self.now()
-        if code != NO_ERROR and self.charger_mode not in (FIRMWARE_UPDATE,):
+        if code != NO_ERROR and self.charger_mode != FIRMWARE_UPDATE:
             self.charger_mode = SYSTEM_ERROR
 
     def clear_error(self):
@@ -229,10 +228,10 @@ class Board:
         brake = max(0.0, 20 * math.sin(t / 7.0 + math.pi)) if running else 0.0
         rpm = min(self.drive_settings[2], 40.0 * throttle + 150 * math.sin(t / 2.3)) if running else 0.0
         rpm = max(0.0, rpm)
-        motor_current = min(self.drive_settings[3] / 10.0, 2.5 * throttle + 3 * abs(math.sin(t))) if running else 0.0
+        motor_current = min(self.drive_settings[3] / 10.0, 1.2 * throttle + 3 * abs(math.sin(t))) if running else 0.0
         bus_v = (self.drive_settings[17] / 10.0 + 305 - 0.05 * motor_current) * self.g(self.dcal, self.dcal_default, 'DCBusVoltageGain')
         motor_v = bus_v * 0.7 * rpm / max(1.0, self.drive_settings[2]) + (2.0 if running else 0.0)
-        power = motor_current * motor_v * 1.7
+        power = motor_current * motor_v * 1.5
         freq = rpm / 60.0 * 4
         return dict(throttle=throttle * self.g(self.dcal, self.dcal_default, 'ThrottleLevelGain'),
                     brake=brake * self.g(self.dcal, self.dcal_default, 'BrakePressureGain'),
@@ -243,7 +242,7 @@ class Board:
                            44 + 8 * math.sin(t / 41)],
                     legs=[50 + 6 * math.sin(t / 20 + k) for k in range(3)],
                     phases=[motor_v * (0.98 + 0.02 * math.sin(t + k)) for k in range(3)],
-                    aux=[0.25 * self.peripherals[k] / max(1, self.peripherals[k]) + 0.01 * (k + 1) for k in range(4)],
+                    aux=[(0.25 if self.peripherals[k] else 0.0) + 0.01 * (k + 1) for k in range(4)],
                     running=running)
 
     def charger(self):
@@ -287,7 +286,7 @@ class Board:
     # ---- frames the board sends (type, words) ------------------------------------------------
     def f_drive_status(self):
         d = self.drive()
-        hall = int(self.scope_phase // 60) % 6 + 1 if d['running'] else 0
+        hall = int(self.now() * 7) % 6 + 1 if d['running'] else 0
         control = sum(1 << k for k in range(8) if self.peripherals[k]) | ((1 if d['running'] else 0) << 10)
         encoder = hall | ((1 if d['rpm'] > 0 else 0) << 9)
         w = [self.drive_mode, self.error, ROTOR_DRIVE if d['running'] else ENGINE_IDLE, control, encoder,
@@ -753,7 +752,6 @@ class TCPSide:
                 conn.sendall(data)
             except OSError:
                 return
-            self.board.tx_frames += 1
             time.sleep(WRITE_GAP)
 
     def reader(self, conn):
@@ -835,7 +833,6 @@ class RS485Side:
     def answer(self, address, command, words):
         b = self.board
         with b.lock:
-            b.rs485_rx += 1
             if command == GET_OPERATING_DATA:
                 return GET_OPERATING_DATA, [b.drive_mode, b.error]
             if command == GET_HARDWARE_STATUS:
@@ -883,8 +880,6 @@ class RS485Side:
             self.log('frame for node %d ignored' % address)
             return
         if check != rs485_check(body) or raw[-2:] != bytes([RS485_CR, RS485_LF]):
-            with self.board.lock:
-                self.board.rs485_lrc += 1
             reply = (SEND_LRC_ERROR, [command])
         elif command == SEND_LRC_ERROR and self.last:
             reply = self.last
