@@ -700,6 +700,17 @@ namespace Inverter
 		/// </summary>
 		private void CheckTimer_Elapsed(Object sender)
 		{
+			// The timer runs on a pool thread: update the controls on the form's own thread.
+			if (IsHandleCreated == false)
+			{
+				return;
+			}
+			if (InvokeRequired)
+			{
+				BeginInvoke(new TimerCallback(CheckTimer_Elapsed), sender);
+				return;
+			}
+
 			if (CheckForNewData())
 			{
                 SeriesOne.Text = GetDataSeriesTitle(1);

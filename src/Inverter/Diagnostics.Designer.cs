@@ -1347,6 +1347,19 @@ namespace Inverter
         private void UpdateTimer_Elapsed(object sender)
         {
             //
+            // The timer runs on a pool thread: update the controls on the form's own thread
+            //
+            if( IsHandleCreated == false )
+            {
+                return;
+            }
+            if( InvokeRequired )
+            {
+                BeginInvoke(new System.Threading.TimerCallback(UpdateTimer_Elapsed), sender);
+                return;
+            }
+
+            //
             // Check if the TCPIP system is enabled
             //
             if( GetTCPIPState() == false )
@@ -1459,6 +1472,8 @@ namespace Inverter
                 else if( ICEManMessage.Data[0] == 31 ) // End of test
                 {
                     FinishTime = ICEManMessage.TimeIndex;
+
+                    ShowEchoResults();
                 }
             }
         }
