@@ -1,0 +1,102 @@
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Drawing;
+using System.Windows.Forms;
+using Inverter.Data;
+using Inverter.ICEManComms;
+using Inverter.UserControls;
+using Xunit;
+
+namespace Inverter.Tests
+{
+	public class ScopeTests
+	{
+		/// <summary>One chunk of a four-chunk set of 200 points, as the board sends it.</summary>
+		static void SendChunk(ICEManInterface ICEMan, ScopeDataType Type, int Sequence, int Offset)
+		{
+			short[] Words = new short[202];
+			Words[0] = (short)((int)Type | (200 << 8));
+			Words[1] = (short)(Sequence | (4 << 8));
+			for (int i = 0; i < 200; i++)
+				Words[i + 2] = (short)(Sequence == 4 ? i % 8 : Offset + 7 * i - 300 * Sequence);
+			ProgramRig.Receive(ICEMan, TCPIPMessageType.SEND_SCOPE_DATA, Words);
+		}
+
+		static void SendSet(ICEManInterface ICEMan, int Offset)
+		{
+			SendChunk(ICEMan, ScopeDataType.LEG_A_CURRENT_DATA, 1, Offset);
+			SendChunk(ICEMan, ScopeDataType.LEG_B_CURRENT_DATA, 2, Offset);
+			SendChunk(ICEMan, ScopeDataType.LEG_C_CURRENT_DATA, 3, Offset);
+			SendChunk(ICEMan, ScopeDataType.HALL_STATE_DATA, 4, Offset);
+		}
+
+		static PointF[] Points(DataScope Form, string Graph, string Series)
+		{
+			return ProgramRig.Get<ArrayList>(ProgramRig.Get<ScopeGraphControl>(Form, Graph), Series).Cast<PointF>().ToArray();
+		}
+
+		[Fact]
+		public void ScopeSetReachesTheGraphsAndItsSavedPhaseFileReadsBackEqual()
+		{
+			using (MainScreen Screen = ProgramRig.NewMainScreen())
+			{
+				ICEManInterface ICEMan = ProgramRig.Get<ICEManInterface>(Screen, "ICEManHandle");
+				ScopeData Scope = ProgramRig.Get<ScopeData>(Screen, "scopeData");
+				using (DataScope Form = new DataScope(ICEMan, Scope, ProgramRig.Get<DriveData>(Screen, "driveData")))
+				{
+					Form.Show();
+					ProgramRig.Find<ComboBox>(Form, "ScopeDataType").SelectedIndex = 1;
+					ProgramRig.Find<Button>(Form, "StartScope").PerformClick();
+					Assert.Equal(new short[] { (short)ScopeModeType.PHASE_CURRENT_DATA, 0 }, ProgramRig.TakeSent(ICEMan).Single().Value);
+
+					ProgramRig.Find<CheckBox>(Form, "SaveData").Checked = true;
+					string[] Before = Directory.GetFiles(ProgramRig.LogFolder, "Phase Data at *");
+					SendSet(ICEMan, 0);
+					string Saved = Directory.GetFiles(ProgramRig.LogFolder, "Phase Data at *").Except(Before).Single();
+					ProgramRig.Call(Form, "CheckTimer_Elapsed", (object)null);
+
+					PointF[] Shown = Points(Form, "OscilloscopeB", "Series1");
+					Assert.Equal(200, Shown.Length);
+					Assert.Equal(new PointF(1.0F, (70 - 600) / 10.0F), Shown[10]);
+					Assert.Equal(new PointF(0.3F, 1), Points(Form, "OscilloscopeB", "Series2")[3]);
+					Assert.Equal("LEG_B_CURRENT_DATA", ProgramRig.Find<TextBox>(Form, "SeriesTwo").Text);
+					Assert.Equal("79.30", ProgramRig.Find<TextBox>(Form, "S2Max").Text);
+					Assert.Equal("-30.00", ProgramRig.Find<TextBox>(Form, "S1Min").Text);
+
+					// A later set without saving, then the saved file read back as Open does.
+					ProgramRig.Find<CheckBox>(Form, "SaveData").Checked = false;
+					SendSet(ICEMan, 1000);
+					ProgramRig.Call(Form, "CheckTimer_Elapsed", (object)null);
+					Assert.NotEqual(Shown, Points(Form, "OscilloscopeB", "Series1"));
+					Scope.ReadPhaseDataFromFile(Saved);
+					ProgramRig.Call(Form, "CheckTimer_Elapsed", (object)null);
+					Assert.Equal(Shown, Points(Form, "OscilloscopeB", "Series1"));
+
+					ProgramRig.Find<Button>(Form, "StopScope").PerformClick();
+					ProgramRig.Find<Button>(Form, "Exit").PerformClick();
+					var Sent = ProgramRig.TakeSent(ICEMan);
+					Assert.Equal(2, Sent.Count);
+					Assert.All(Sent, Frame => Assert.Equal(new short[] { (short)ScopeModeType.SCOPE_OFF, 0 }, Frame.Value));
+				}
+			}
+		}
+
+		[Fact]
+		public void ScopeSetIsReadyOnlyAfterItsLastChunkAndOnlyOnce()
+		{
+			using (MainScreen Screen = ProgramRig.NewMainScreen())
+			{
+				ICEManInterface ICEMan = ProgramRig.Get<ICEManInterface>(Screen, "ICEManHandle");
+				ScopeData Scope = ProgramRig.Get<ScopeData>(Screen, "scopeData");
+				SendChunk(ICEMan, ScopeDataType.LEG_A_CURRENT_DATA, 1, 0);
+				SendChunk(ICEMan, ScopeDataType.LEG_B_CURRENT_DATA, 2, 0);
+				SendChunk(ICEMan, ScopeDataType.LEG_C_CURRENT_DATA, 3, 0);
+				Assert.False(Scope.CheckForNewData());
+				SendChunk(ICEMan, ScopeDataType.HALL_STATE_DATA, 4, 0);
+				Assert.True(Scope.CheckForNewData());
+				Assert.False(Scope.CheckForNewData());
+			}
+		}
+	}
+}
