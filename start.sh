@@ -2,8 +2,8 @@
 # Builds the program and starts it with what it needs from stubs/: first the board stand-in
 # (stubs/board_standin.py: the controller board on 127.0.0.1:14139 and the RS485 drive node on a
 # pseudo-terminal linked at ./COM1 in the run folder), then Inverter.exe under Mono with the
-# Kernel32/serial-line stand-in preloaded; under a private Xvfb display when there is no display.
-# The stand-in stops when the program exits.
+# Kernel32/serial-line stand-in preloaded and stubs/fonts.conf as its font setup; under a private
+# Xvfb display when there is no display. The stand-in stops when the program exits.
 set -euo pipefail
 cd "$(dirname "$0")"
 if [ -z "${DISPLAY:-}" ]; then
@@ -22,4 +22,4 @@ for i in $(seq 100); do
 	kill -0 $BOARD 2>/dev/null || { echo "board stand-in failed to start" >&2; exit 1; }
 	sleep 0.1
 done
-MONO_IOMAP=all LD_PRELOAD="$PWD/libwin32stand.so" mono Inverter.exe
+FONTCONFIG_FILE="$ROOT/stubs/fonts.conf" MONO_IOMAP=all LD_PRELOAD="$PWD/libwin32stand.so" mono Inverter.exe
