@@ -455,6 +455,14 @@ namespace Inverter
         }
         private void UpdateTimer_Elapsed(object sender)
         {
+            //  The timer runs on a pool thread: update the controls on the form's own thread
+            if(IsHandleCreated == false)    return;
+            if(InvokeRequired)
+            {
+                BeginInvoke(new System.Threading.TimerCallback(UpdateTimer_Elapsed), sender);
+                return;
+            }
+
             //  The board stays in firmware update mode while the Firmware tab is shown
             if(CurrentTabIndex != CalibrationTab.SelectedIndex)
             {

@@ -258,13 +258,15 @@ namespace Inverter.Data
 
 		public void GetYLabelInformation(out AxisRecord yAxis, float[] scopeData, bool AutoScale)
 		{	int		Interval;
+			float	dataMinimum;
 			float	minimumValue;
 			float	maximumValue;
 			float	range;
 			float	AxisMin;
 			float	AxisMax;
 
-			minimumValue	= GetMinimumValue(scopeData);
+			dataMinimum		= GetMinimumValue(scopeData);
+			minimumValue	= dataMinimum;
 			maximumValue	= GetMaximumValue(scopeData);
 
 			if(AutoScale == false)
@@ -286,7 +288,7 @@ namespace Inverter.Data
 			else
 				AxisMin		=	Interval * ((int)(minimumValue/Interval) - 1);
 
-			yAxis = new AxisRecord(AxisMin, AxisMax, GetMinimumValue(scopeData), maximumValue, Interval);
+			yAxis = new AxisRecord(AxisMin, AxisMax, dataMinimum, maximumValue, Interval);
 		}
 
 		public void LinkYAxisInformation(ref AxisRecord y1Axis, ref AxisRecord y2Axis)
