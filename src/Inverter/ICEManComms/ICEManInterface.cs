@@ -169,14 +169,15 @@ namespace Inverter.ICEManComms
 
 		public void Close()
 		{
-			// ShutDown is set before the stream is closed so the polling loop stops.
+			// ShutDown is set before the stream is closed so the polling loop stops; the pause
+			// lets the loop see it and leave SynchroniseICEManInterface before the stream goes.
 			ShutDown = true;
+            System.Threading.Thread.Sleep(100);
 			if (ICEManStream != null)
 				ICEManStream.Close();
 			if (ICEManClient.Connected == true)
 				ICEManClient.Close();
 			TCPIPStatus = TCPIP_STATUS.ConnectionClosed;
-            System.Threading.Thread.Sleep(100);
 		}
 
 		public void SendEchoMessage(TCPIPMessageRecord InMessage)
