@@ -4226,78 +4226,16 @@ namespace Inverter
             ResumeLayout(false);
         }
 
-        /// <summary>
-        /// Hex view of firmware: one Address column followed by sixteen byte columns headed 00 to
-        /// 0F, so each row holds sixteen consecutive bytes.
-        /// </summary>
-        /// <summary>
-        /// Cell One to Six gains have no Minimum set, so the control floors them at 0, with a
-        /// ceiling of 32000 and steps of 0.0001. Cell Seven and Eight gains are set to ±33000
-        /// instead.
-        /// </summary>
         internal Label BMSVoltageLabel;
-        /// <summary>
-        /// Defaults to 1.22, the same starting value as Cell Six and Seven.
-        /// </summary>
-        /// <summary>
-        /// Shows which BMS board the coefficient fields belong to. PreviousBoard and NextBoard step
-        /// through the boards, and UpdateBMSGainData acts on the board shown.
-        /// </summary>
-        /// <summary>
-        /// Cell offsets run from -1000.0 to 1000.0 in steps of 0.1.
-        /// </summary>
-        /// <summary>
-        /// Reference readings are typed in by the user, in red, to tell them apart from the
-        /// read-only BMS estimates below. Enter and Leave handlers are attached to both boxes.
-        /// </summary>
-        /// <summary>
-        /// Holds the items "1" to "8", one for each cell row in the coefficient box. Changing the
-        /// selection raises CellSelect_SelectedIndexChanged.
-        /// </summary>
-        /// <summary>
-        /// Range 0 to 250, default 1. The label gives 1..250, but 0 is still selectable.
-        /// </summary>
         internal Label HWDetectLabel;
         internal Label BMSBoardRevision;
-        /// <summary>
-        /// Four identifier bytes, each 0 to 255. They are laid out right to left: UniqueID4 is
-        /// leftmost and UniqueID1 is rightmost.
-        /// </summary>
-        /// <summary>
-        /// Item order: None, DC Precharge, AC Precharge, AC Auxiliary, AC Utility, Status, Buzzer,
-        /// DC Open, DC Close. Any code that uses the selected index depends on this order.
-        /// </summary>
         internal Label RevisionLabel;
-        /// <summary>
-        /// Limited to 0 to 8, matching the eight cell rows. Default 5.
-        /// </summary>
-        /// <summary>
-        /// Limited to 3.50 to 4 V in steps of 0.010. Starts at the upper limit.
-        /// </summary>
         internal NumericUpDown OverVoltageField;
         internal Label OverVoltageLabel;
         internal NumericUpDown UnderVoltageField;
         internal NumericUpDown OverTemperatureField;
         internal Label UnderVoltageLabel;
         internal Label OverTemperatureLabel;
-        /// <summary>
-        /// Offset fields are plain text boxes that start as "-", unlike the gains, so they have no
-        /// numeric range limit.
-        /// </summary>
-        /// <summary>
-        /// KTY offsets default to 397.1 and gains to 157.9, both with one decimal place. KTY gains
-        /// may go negative down to -4095, but the offsets stop at 0.
-        /// </summary>
-        /// <summary>
-        /// IGBT limit defaults to 450 A and the over current limit to 550 A. Both run from 0 to
-        /// 4095.
-        /// </summary>
-        /// <summary>
-        /// Current references default to A 374, B 300 and C 140 A, with a range of 0 to 4095.
-        /// </summary>
-        /// <summary>
-        /// Sits in the hardware configuration group on the Drive tab, not on the Firmware tab.
-        /// </summary>
 
         #endregion
     }

@@ -122,6 +122,11 @@ namespace Inverter
         private Label HeatsinkTempLabel;
         private Label GainLabel;
         private Label BiasLabel;
+        /// <summary>
+        /// Cell One to Six gains have no Minimum set, so the control floors them at 0, with a
+        /// ceiling of 32000 and steps of 0.0001. Cell Seven and Eight gains are set to ±33000
+        /// instead.
+        /// </summary>
         private NumericUpDown CellThreeGain;
         private NumericUpDown CellTwoGain;
         private NumericUpDown SensorTwoBias;
@@ -151,6 +156,10 @@ namespace Inverter
         private Button Open;
         private Button Verify;
         private Button Upload;
+        /// <summary>
+        /// Hex view of firmware: one Address column followed by sixteen byte columns headed 00 to
+        /// 0F, so each row holds sixteen consecutive bytes.
+        /// </summary>
         private ListView HexListView;
         private ProgressBar Progress;
         private ColumnHeader Address;
@@ -179,6 +188,10 @@ namespace Inverter
         private TextBox Status;
         private Button NextBoard;
         private Button PreviousBoard;
+        /// <summary>
+        /// Shows which BMS board the coefficient fields belong to. PreviousBoard and NextBoard step
+        /// through the boards, and UpdateBMSGainData acts on the board shown.
+        /// </summary>
         private TextBox BMSBoardIndex;
         /// <summary>
         /// Starts false, so no BMS board change is pending when the form opens.
@@ -194,7 +207,13 @@ namespace Inverter
         private NumericUpDown SensorThreeGain;
         private NumericUpDown SensorTwoGain;
         private NumericUpDown CellOneBias;
+        /// <summary>
+        /// Defaults to 1.22, the same starting value as Cell Six and Seven.
+        /// </summary>
         private NumericUpDown CellEightGain;
+        /// <summary>
+        /// Cell offsets run from -1000.0 to 1000.0 in steps of 0.1.
+        /// </summary>
         private NumericUpDown CellEightBias;
         private NumericUpDown CellSevenBias;
         private NumericUpDown CellSixBias;
@@ -210,13 +229,23 @@ namespace Inverter
         /// </summary>
         private ushort CurrentTabIndex = 0;
         private System.Windows.Forms.Label PumpVoltageLabel;
+        /// <summary>
+        /// Limited to 3.50 to 4 V in steps of 0.010. Starts at the upper limit.
+        /// </summary>
         private NumericUpDown BMSPumpThreshold;
         private Label BMSAddressLabel;
         private Label UniqueIDLabel;
+        /// <summary>
+        /// Four identifier bytes, each 0 to 255. They are laid out right to left: UniqueID4 is
+        /// leftmost and UniqueID1 is rightmost.
+        /// </summary>
         private NumericUpDown UniqueID1;
         private NumericUpDown UniqueID2;
         private NumericUpDown UniqueID3;
         private NumericUpDown UniqueID4;
+        /// <summary>
+        /// Range 0 to 250, default 1. The label gives 1..250, but 0 is still selectable.
+        /// </summary>
         private NumericUpDown BMSBoardAddress;
         private Button SetBMSThresholds;
         private Button SetBMSAddress;
@@ -247,6 +276,10 @@ namespace Inverter
         /// </summary>
         private double LowReference = 3.1;
         private double HighReference = 4.1;
+        /// <summary>
+        /// Reference readings are typed in by the user, in red, to tell them apart from the
+        /// read-only BMS estimates below. Enter and Leave handlers are attached to both boxes.
+        /// </summary>
         private TextBox DMMHigh;
         private TextBox DMMLow;
         private TextBox BMSHigh;
@@ -257,6 +290,10 @@ namespace Inverter
         private Button MeasureHigh;
         private Button CalculateButton;
         private Label CellSelectLabel;
+        /// <summary>
+        /// Holds the items "1" to "8", one for each cell row in the coefficient box. Changing the
+        /// selection raises CellSelect_SelectedIndexChanged.
+        /// </summary>
         private ComboBox CellSelect;
         private TextBox Offset;
         private TextBox Gain;
@@ -309,6 +346,9 @@ namespace Inverter
         private Label PhaseAVoltageLabel;
         private TextBox PhaseCVoltage;
         private Label NumberCellLabel;
+        /// <summary>
+        /// Limited to 0 to 8, matching the eight cell rows. Default 5.
+        /// </summary>
         private NumericUpDown NumberCells;
         private GroupBox BMSSettingsGroupBox;
         private TextBox PhaseBVoltage;
@@ -322,6 +362,10 @@ namespace Inverter
         private NumericUpDown BrakePressureOffset;
         private Button PeripheralOFF;
         private Button PeripheralON;
+        /// <summary>
+        /// Item order: None, DC Precharge, AC Precharge, AC Auxiliary, AC Utility, Status, Buzzer,
+        /// DC Open, DC Close. Any code that uses the selected index depends on this order.
+        /// </summary>
         private ComboBox PeripheralBox;
         private TextBox UtilityCurrentOffset;
         private Label label1;
@@ -363,6 +407,10 @@ namespace Inverter
         private NumericUpDown PM_TemperatureGain;
         private Label label15;
         private NumericUpDown PM_TemperatureOffset;
+        /// <summary>
+        /// Offset fields are plain text boxes that start as "-", unlike the gains, so they have no
+        /// numeric range limit.
+        /// </summary>
         private TextBox PM_FaultMonitorOffset;
         private NumericUpDown PM_FaultMonitorGain;
         private Label label16;
@@ -370,6 +418,10 @@ namespace Inverter
         private NumericUpDown KTYOneOffset;
         private Label label17;
         private NumericUpDown KTYTwoGain;
+        /// <summary>
+        /// KTY offsets default to 397.1 and gains to 157.9, both with one decimal place. KTY gains
+        /// may go negative down to -4095, but the offsets stop at 0.
+        /// </summary>
         private NumericUpDown KTYTwoOffset;
         private Label label20;
         private GroupBox HardwareConfigurationGroupbox;
@@ -380,6 +432,10 @@ namespace Inverter
         private NumericUpDown DCLinkVersionMinor;
         private NumericUpDown DriverVersionMinor;
         private NumericUpDown OverCurrentLimit;
+        /// <summary>
+        /// IGBT limit defaults to 450 A and the over current limit to 550 A. Both run from 0 to
+        /// 4095.
+        /// </summary>
         private NumericUpDown IGBTCurrentLimit;
         private NumericUpDown DCLinkVersionMajor;
         private NumericUpDown DriverVersionMajor;
@@ -402,10 +458,16 @@ namespace Inverter
         private NumericUpDown DeratingReferenceB;
         private NumericUpDown DeratingReferenceA;
         private Label label25;
+        /// <summary>
+        /// Current references default to A 374, B 300 and C 140 A, with a range of 0 to 4095.
+        /// </summary>
         private NumericUpDown DeratingReferenceC;
         private Label label27;
         private Label label26;
         private Label FlashWriteLabel;
+        /// <summary>
+        /// Sits in the hardware configuration group on the Drive tab, not on the Firmware tab.
+        /// </summary>
         private TextBox FlashWriteCount;
         /// <summary>
         /// The charger calibration record is also null until something assigns it.
