@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using Inverter.Data;
 using Inverter.ICEManComms;
@@ -123,6 +124,21 @@ namespace Inverter.Tests
 				PowerGraphControl Battery = ProgramRig.Get<PowerGraphControl>(Screen, "ChargerGraphTwo");
 				Assert.Equal(750f, ((System.Drawing.PointF)Battery.Series[299]).Y);
 				Assert.Equal("Battery Power(W)", Battery.TitleYAxis);
+			}
+		}
+
+		[Fact]
+		public void SportModeLampLightsInItsColour()
+		{
+			using (MainScreen Screen = LoadedScreen())
+			using (Bitmap Picture = new Bitmap(60, 70))
+			using (Graphics Canvas = Graphics.FromImage(Picture))
+			{
+				LampIndicator Lamp = ProgramRig.Get<LampIndicator>(Screen, "SportModeLED");
+				ProgramRig.Get<DriveData>(Screen, "driveData").SportModeBit = true;
+				Tick(Screen);
+				ProgramRig.Call(Lamp, "OnPaint", new PaintEventArgs(Canvas, Lamp.ClientRectangle));
+				Assert.Equal(Color.Red.ToArgb(), Picture.GetPixel(35, 35).ToArgb());   // LampColor, red by default
 			}
 		}
 

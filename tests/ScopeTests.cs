@@ -98,5 +98,24 @@ namespace Inverter.Tests
 				Assert.False(Scope.CheckForNewData());
 			}
 		}
+
+		[Fact]
+		public void ScopeGraphDrawsASeriesInItsColourFromTheXAxisMinimumBesideAnEmptySeries()
+		{
+			using (ScopeGraphControl Graph = new ScopeGraphControl())
+			using (Bitmap Picture = new Bitmap(300, 150))
+			using (Graphics Canvas = Graphics.FromImage(Picture))
+			{
+				Graph.AxisRect = new Rectangle(50, 10, 200, 100);
+				AxisRecord Axis = new AxisRecord(0, 10, 0, 0, 5);
+				Graph.GraphInfo = new ScopeGraphRecord(2, 2, new AxisRecord(-10, 10, 0, 0, 5), Axis, Axis, Axis);
+				Graph.colourOne = Color.Yellow;
+				// Upright at X = 0, the middle of the -10..10 axis: 10 pixels a unit from the left edge at 51.
+				Graph.AddPoints(new[] { new PointF(0, 2), new PointF(0, 8) }, 1);
+				Graph.AddPoints(new PointF[0], 2);
+				ProgramRig.Call(Graph, "OnPaint", new PaintEventArgs(Canvas, new Rectangle(0, 0, 300, 150)));
+				Assert.Equal(Color.Yellow.ToArgb(), Picture.GetPixel(151, 80).ToArgb());
+			}
+		}
 	}
 }

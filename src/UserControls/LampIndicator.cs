@@ -25,11 +25,13 @@ namespace Inverter.UserControls
 		{
 
 			Pen p = new Pen(LampColor);
-			Brush br = new SolidBrush(Color.Black);
+			// A lit lamp is filled with LampColor, an unlit one black; the rim is always LampColor.
+			Brush br = new SolidBrush(State ? LampColor : Color.Black);
 			// Fixed 30x30 circle at (20,20) ignores control size, so any control smaller than
 			// 50x50 pixels clips the lamp.
 			Rectangle rect = new Rectangle(20,20,30,30 );
 			g.FillEllipse(br,rect);
+			g.DrawEllipse(p,rect);
 			p.Dispose();  
 			br.Dispose();
 		}

@@ -299,13 +299,15 @@ namespace Inverter.UserControls
 		/// </summary>
 		protected void DrawDragSelection()
 		{
-			Graphics g = CreateGraphics();
-			int x = Math.Min(MouseDownPoint.X, MouseCurrentPoint.X);
-			int y = Math.Min(MouseDownPoint.Y, MouseCurrentPoint.Y);
-			Pen pen = new Pen(Color.Gray, 1);
-			g.DrawRectangle(pen, x, y, 
-				Math.Abs(MouseDownPoint.X - MouseCurrentPoint.X), 
-				Math.Abs(MouseDownPoint.Y - MouseCurrentPoint.Y));
+			using(Graphics g = CreateGraphics()){
+				int x = Math.Min(MouseDownPoint.X, MouseCurrentPoint.X);
+				int y = Math.Min(MouseDownPoint.Y, MouseCurrentPoint.Y);
+				using(Pen pen = new Pen(Color.Gray, 1)){
+					g.DrawRectangle(pen, x, y, 
+						Math.Abs(MouseDownPoint.X - MouseCurrentPoint.X), 
+						Math.Abs(MouseDownPoint.Y - MouseCurrentPoint.Y));
+				}
+			}
 		}
 	}
 }

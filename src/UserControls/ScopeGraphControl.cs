@@ -84,26 +84,26 @@ namespace Inverter.UserControls
 		#region Methods
 
         /// <summary>
-        /// Series 1 to 3 mark themselves valid so they get scaled, labelled and drawn. Series 4 is
-        /// stored but never flagged or drawn. Any other series number is ignored, and points append
-        /// without limit.
+        /// Series 1 to 3 mark themselves valid once they hold a point, so they get scaled, labelled
+        /// and drawn. Series 4 is stored but never flagged or drawn. Any other series number is
+        /// ignored, and points append without limit.
         /// </summary>
         public void AddPoints(PointF[] pts, int series)
         {
             switch (series)
             {
                 case 1:
-                    S1DataValid = true;
+                    S1DataValid |= pts.Length > 0;
                     foreach (PointF p in pts)
                     { Series1.Add(p); }
                     break;
                 case 2:
-                    S2DataValid = true;
+                    S2DataValid |= pts.Length > 0;
                     foreach (PointF p in pts)
                     { Series2.Add(p); }
                     break;
                 case 3:
-                    S3DataValid = true;
+                    S3DataValid |= pts.Length > 0;
                     foreach (PointF p in pts)
                     { Series3.Add(p); }
                     break;
@@ -291,16 +291,17 @@ namespace Inverter.UserControls
         private void DrawLineGraph(Graphics g)
         {
             if (S1DataValid)
-            { DrawLineSeries(Series1, GraphInfo.Y1Axis, g, Color.Red); }
+            { DrawLineSeries(Series1, GraphInfo.Y1Axis, g, colourOne); }
             if (S2DataValid)
-            { DrawLineSeries(Series2, GraphInfo.Y2Axis, g, Color.Blue); }
+            { DrawLineSeries(Series2, GraphInfo.Y2Axis, g, colourTwo); }
             if (S3DataValid)
-            { DrawLineSeries(Series3, GraphInfo.Y3Axis, g, Color.Green); }
+            { DrawLineSeries(Series3, GraphInfo.Y3Axis, g, colourThree); }
         }
 
         /// <summary>
         /// Joins consecutive points with straight segments. series[0] is read unconditionally, so
-        /// an empty list throws, and every element must be a PointF.
+        /// only a series that AddPoints marked valid (one with points) may come here, and every
+        /// element must be a PointF.
         /// </summary>
         protected void DrawLineSeries(ArrayList series, AxisRecord yAxis, Graphics g, Color colour)
         {
@@ -324,9 +325,9 @@ namespace Inverter.UserControls
         private PointF GetPointOnGraph(PointF dataPt, AxisRecord yAxis)
         {
             PointF dot = new PointF();
-            // X is not offset by XAxis.AxisMin, so data is assumed to start at zero. The +1 keeps
-            // the trace off the left border.
-            dot.X = AxisRect.Left + 1 + (dataPt.X * xScaleFactor);
+            // X is offset by XAxis.AxisMin, which lands on the left edge as the first X label does.
+            // The +1 keeps the trace off the left border.
+            dot.X = AxisRect.Left + 1 + ((dataPt.X - GraphInfo.XAxis.AxisMin) * xScaleFactor);
             // Screen Y grows downward, so values are subtracted from Bottom. AxisMin lands on the
             // bottom edge.
             dot.Y = AxisRect.Bottom - ((dataPt.Y - yAxis.AxisMin) * yAxis.ScaleFactor);
