@@ -27,9 +27,8 @@ namespace Inverter.UserControls
 		{
 			this.NumberBars			= NoBars;
 			this.NumberOfSeries		= NoSeries;
-			// X labels are counted per whole unit of range, ignoring xStep: xMin 6 and xMax 20
-			// give 15 labels.
-			this.NumberOfXLabels	= (int) (xMax - xMin)+1;
+			// X labels include both ends: xMin 6, xMax 20, xStep 1 give 15 labels.
+			this.NumberOfXLabels	= (int) Math.Round((xMax-xMin)/xStep+1);
 			// Y labels include both ends: yMin 0, yMax 3000, yStep 500 give 7 labels. A zero yStep
 			// divides by zero.
 			this.NumberOfYLabels	= (int) Math.Round((yMax-yMin)/yStep+1);
@@ -124,10 +123,10 @@ namespace Inverter.UserControls
 		{
 			// Draw a grey line around the axis region.
 			Pen axesPen			= new Pen(axesColor);
-			// This brush is never disposed, so each paint leaves one brush for the finaliser.
-			Brush backBrush		= new SolidBrush(Color.Black);
-
-			g.FillRectangle(backBrush,AxisRect);
+			using(Brush backBrush	= new SolidBrush(Color.Black))
+			{
+				g.FillRectangle(backBrush,AxisRect);
+			}
 			g.DrawRectangle(axesPen, AxisRect);
 			axesPen.Dispose();
 		}
@@ -163,18 +162,18 @@ namespace Inverter.UserControls
 			H			= AxisRect.Bottom;
 			L			= AxisRect.Left;
 
-			Matrix currentPoleMatrix	= new Matrix();
-			Matrix newPoleMatrix		= new Matrix();
+			using(Matrix currentPoleMatrix	= g.Transform)
+			using(Matrix newPoleMatrix		= new Matrix())
+			{
+				// Rotate the graphics object about the point	
+				newPoleMatrix.RotateAt( 270, new PointF( L , H));
+				g.Transform					= newPoleMatrix;
 
-			currentPoleMatrix			= g.Transform;
-			// Rotate the graphics object about the point	
-			newPoleMatrix.RotateAt( 270, new PointF( L , H));
-			g.Transform					= newPoleMatrix;
-
-			g.DrawString(yAxisName, aFont, brush, L+Wcentre, H - 60);
-			// The saved transform is put back so later drawing in the same paint pass is not
-			// rotated.
-			g.Transform					= currentPoleMatrix;
+				g.DrawString(yAxisName, aFont, brush, L+Wcentre, H - 60);
+				// The saved transform is put back so later drawing in the same paint pass is not
+				// rotated.
+				g.Transform					= currentPoleMatrix;
+			}
 			aFont.Dispose();
 			brush.Dispose();
 		}
@@ -213,15 +212,15 @@ namespace Inverter.UserControls
 				if( labelSpacing < 22)
 				{
 					PointF drawPoint	= new PointF((int)(XAxisCenter-6), (int) YAxisCenter );
-					Matrix currentPoleMatrix	= new Matrix();
-					Matrix newPoleMatrix		= new Matrix();
+					using(Matrix currentPoleMatrix	= g.Transform)
+					using(Matrix newPoleMatrix		= new Matrix())
+					{
+						newPoleMatrix.RotateAt( 40, drawPoint, MatrixOrder.Append );
+						g.Transform					= newPoleMatrix;
 
-					currentPoleMatrix			= g.Transform;
-					newPoleMatrix.RotateAt( 40, drawPoint, MatrixOrder.Append );
-					g.Transform					= newPoleMatrix;
-
-					g.DrawString(xLab.ToString(), aFont, brush, XAxisCenter - 6, YAxisCenter);
-					g.Transform					= currentPoleMatrix;
+						g.DrawString(xLab.ToString(), aFont, brush, XAxisCenter - 6, YAxisCenter);
+						g.Transform					= currentPoleMatrix;
+					}
 				}
 				else
 				{
@@ -260,9 +259,8 @@ namespace Inverter.UserControls
 			// Two bar widths are reserved so the bars leave a one-bar margin on each side: bar n
 			// starts at n bar widths past the left edge.
 			barWidth			= ((float) AxisRect.Width) / (Histogram.NumberBars+2);
-			// Heights scale by the y range, but p.Y is not offset by yAxisMinimum, so this matches
-			// only when the minimum is zero. Values above the maximum draw past the top of the
-			// axis area.
+			// Heights scale by the y range and are measured up from yAxisMinimum. Values above the
+			// maximum draw past the top of the axis area.
 			barHeightRatio		= ((float)AxisRect.Height / (Histogram.yAxisMaximum - 
 				Histogram.yAxisMinimum));
 
@@ -272,7 +270,7 @@ namespace Inverter.UserControls
 				// Only series one is drawn, and it must hold at least NumberBars points or the
 				// index is out of range.
 				p					= (Point)Series1[count-1];
-				barRect.Height		= (int) (barHeightRatio * p.Y);
+				barRect.Height		= (int) (barHeightRatio * (p.Y - Histogram.yAxisMinimum));
 				barRect.Y			= AxisRect.Bottom - barRect.Height;
 				barRect.X			= (int) (AxisRect.Left + barWidth * (count));
 				barRect.Width		= (int) (barWidth - 1);

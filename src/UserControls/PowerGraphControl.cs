@@ -159,7 +159,7 @@ namespace Inverter.UserControls
 			GraphInfo.yScaleFactor = GraphInfo.GraphRect.Height/(GraphInfo.yAxisMaximum - GraphInfo.yAxisMinimum);
 			g.FillRectangle(brush, GraphInfo.GraphRect);
 			g.DrawRectangle(pen, GraphInfo.GraphRect);
-			if((GraphInfo.xAxisMaximum < 0) && (GraphInfo.xAxisMaximum > 0)){
+			if((GraphInfo.xAxisMinimum < 0) && (GraphInfo.xAxisMaximum > 0)){
 				yOrigin = GraphInfo.GraphRect.Top + GraphInfo.GraphRect.Height/2;
 				g.DrawLine(pen, GraphInfo.GraphRect.Left, yOrigin,
 					GraphInfo.GraphRect.Right, yOrigin);
@@ -183,20 +183,20 @@ namespace Inverter.UserControls
 			xOffset = (int)((GraphInfo.GraphRect.Height - strSize.Width)/2);
 			wd = GraphInfo.GraphRect.Bottom;
 			x = GraphInfo.GraphRect.Left;
-			System.Drawing.Drawing2D.Matrix mtx1 = new System.Drawing.Drawing2D.Matrix(); 
+			//keep the current matrix
+			using(System.Drawing.Drawing2D.Matrix mtx1 = g.Transform)
 			//create a new matrix
-			System.Drawing.Drawing2D.Matrix mtx2 = new System.Drawing.Drawing2D.Matrix(); 
-			//create a new matrix
-			mtx1 = g.Transform;
-			// Rotating 270 degrees about the bottom-left corner turns the Y title to read
-			// bottom-to-top along the left edge.
-			mtx2.RotateAt(270, new PointF(x, wd));
-			g.Transform = mtx2;  //set the transformation matrix
-			//draw the string with the new matrix
-			g.DrawString(yAxisName, font, brush, x + xOffset, wd - 60);
-			// Restoring the saved transform keeps the rotation from affecting anything drawn
-			// afterwards.
-			g.Transform = mtx1;
+			using(System.Drawing.Drawing2D.Matrix mtx2 = new System.Drawing.Drawing2D.Matrix()){
+				// Rotating 270 degrees about the bottom-left corner turns the Y title to read
+				// bottom-to-top along the left edge.
+				mtx2.RotateAt(270, new PointF(x, wd));
+				g.Transform = mtx2;  //set the transformation matrix
+				//draw the string with the new matrix
+				g.DrawString(yAxisName, font, brush, x + xOffset, wd - 60);
+				// Restoring the saved transform keeps the rotation from affecting anything drawn
+				// afterwards.
+				g.Transform = mtx1;
+			}
 			font.Dispose();
 			brush.Dispose();
 		}
@@ -257,10 +257,10 @@ namespace Inverter.UserControls
 		private PointF GetPointOnGraph(PointF dataPt, PowerGraphRecord GraphInfo)
 		{
 			PointF p = new PointF();
-			// X is scaled from zero rather than from xAxisMinimum, so points line up with the
-			// labels only when that minimum is zero.
+			// X is measured from xAxisMinimum, which lands on the left edge as the first X label
+			// does.
 			p.X = GraphInfo.GraphRect.Left +
-				dataPt.X*GraphInfo.xScaleFactor;
+				(dataPt.X - GraphInfo.xAxisMinimum)*GraphInfo.xScaleFactor;
 			// Y grows downward on screen, so values are measured up from Bottom, offset by the
 			// axis minimum.
 			p.Y = GraphInfo.GraphRect.Bottom -
