@@ -51,6 +51,12 @@ namespace Inverter.ICEManComms
 		public static TCPIP_STATUS TCPIPStatus;
 		public static ManualResetEvent connectDone;
 		public Queue OutMessagesPending;
+		/// <summary>
+		/// The receive buffer keeps its bytes between reads: the first RXKeptBytes of it are the
+		/// start of a frame whose rest is still to come, and the next read appends after them.
+		/// </summary>
+		public byte[] RXBuffer;
+		public int RXKeptBytes;
 
 		//*****************
 		// CONSTRUCTOR
@@ -62,6 +68,7 @@ namespace Inverter.ICEManComms
 							   Object PackMasterObject, Object FirmwareObject)
 		{
 			OutMessagesPending = new Queue();
+			RXBuffer = new byte[2048];
 
 			// Each object must be the matching data type, otherwise the cast throws
 			// InvalidCastException before any delegate is bound.
@@ -139,7 +146,8 @@ namespace Inverter.ICEManComms
 		public void DoThread()
 		{
 			// The loop runs until Close sets ShutDown. StreamReady polls with only a yield, while
-			// other states fall through to the connect or sleep branches.
+			// other states fall through to the connect or sleep branches. A failed link goes back to
+			// StatusUnknown, and a failed connect is tried again after each sleep.
 			while (ShutDown==false)
 			{
 				if (TCPIPStatus == TCPIP_STATUS.StreamReady)
@@ -152,8 +160,7 @@ namespace Inverter.ICEManComms
 				}
 				else if (TCPIPStatus == TCPIP_STATUS.StatusUnknown)
 				{
-					// A failed connect sets the status to BeginConnect. From then on the loop only
-					// sleeps, because this class never sets StatusUnknown again.
+					// A failed connect sets the status to BeginConnect, which the sleep branch retries.
 					ConnectToICEManBoard();
 				}
 				else if (TCPIPStatus == TCPIP_STATUS.BoardNotFound)
@@ -163,6 +170,8 @@ namespace Inverter.ICEManComms
 				else // patch for GUI startup faults
 				{
 					Thread.Sleep(200);
+					if (TCPIPStatus == TCPIP_STATUS.BeginConnect)
+						ConnectToICEManBoard();
 				}
 			}
 		}
@@ -175,8 +184,7 @@ namespace Inverter.ICEManComms
             System.Threading.Thread.Sleep(100);
 			if (ICEManStream != null)
 				ICEManStream.Close();
-			if (ICEManClient.Connected == true)
-				ICEManClient.Close();
+			ICEManClient.Close();
 			TCPIPStatus = TCPIP_STATUS.ConnectionClosed;
 		}
 
@@ -252,7 +260,16 @@ namespace Inverter.ICEManComms
 			RX.Type = (short) ((message[0]<<8) + message[1]);
 			RX.Length = (short) ((message[2]<<8) + message[3]);
 
-			if (RX.Type<0 || RX.Type>256)
+			// A frame whose header or words are still to come (split across two reads) is kept at
+			// the front of the buffer for SynchroniseICEManInterface to complete with its next read.
+			if (nBytes<4 || (RX.Length>MaxLength && RX.Length<=256))
+			{
+				RXKeptBytes = nBytes;
+				RX.Type = 240;
+				nBytes = 0;
+				return (RX);
+			}
+			else if (RX.Type<0 || RX.Type>256)
 			{
 				s = "Type="+ RX.Type.ToString("d");
 				MessageBox.Show(s,"Bad Message Type");
@@ -262,7 +279,7 @@ namespace Inverter.ICEManComms
 				nBytes = 0;
 				return (RX);
 			}
-			else if (RX.Length<0 || RX.Length>256 || RX.Length>MaxLength)
+			else if (RX.Length<0 || RX.Length>256)
 			{
 				s = "Length="+ RX.Length.ToString("d");
 				MessageBox.Show(s,"Bad Message Length");
@@ -297,10 +314,8 @@ namespace Inverter.ICEManComms
 			short LeftBytes = (short)(nBytes-(4 + 2*RX.Length));
 
 			// The unread bytes after this frame move to the front so the caller's loop can
-			// assemble the next frame. Four or fewer leftover bytes are dropped. A frame split
-			// across two reads is not carried over: its tail fails the length check and the buffer
-			// is discarded.
-			if (LeftBytes>4)
+			// assemble the next frame, or keep it for the next read when it is not all here yet.
+			if (LeftBytes>0)
 			{
 				nBytes = LeftBytes;
 				for (int i=0;i<LeftBytes;i++)
@@ -477,7 +492,7 @@ namespace Inverter.ICEManComms
 		{
 			int nBytes=0;
 			string ErrorString;
-			byte[] message = new byte[2048];
+			byte[] message = RXBuffer;
 			byte[] outmessage = new byte[1024];
 
 			// Reset ICEManActive to false if LastRXTime is
@@ -502,7 +517,15 @@ namespace Inverter.ICEManComms
 				outmessage = (byte[])OutMessagesPending.Dequeue();
 				nBytes = outmessage.Length;
 				Win32Timer.GetCurrentOffset(ref(TimeSpan));
-				ICEManStream.Write(outmessage,0,nBytes);
+				try
+				{
+					ICEManStream.Write(outmessage,0,nBytes);
+				}
+				catch
+				{
+					// A timed-out or dropped write leaves the link unusable; DoThread connects again.
+					return(ERROR_STATUS.BOARD_NOT_FOUND);
+				}
 				Win32Timer.GetCurrentTime(ref(TimeSpan));
 				// The bytes just written are parsed again only so the outgoing frame gets logged.
 				// A single frame leaves nBytes at 0.
@@ -519,20 +542,27 @@ namespace Inverter.ICEManComms
 			{
 				Win32Timer.GetCurrentOffset(ref(TimeSpan));
 
-				if (ICEManStream.DataAvailable)
+				// The socket is readable when data has come or when the board has closed the link.
+				if (ICEManClient.Client.Poll(0,SelectMode.SelectRead))
 				{
 					try
 					{
-						nBytes = ICEManStream.Read(message,0,2048);
+						nBytes = ICEManStream.Read(message,RXKeptBytes,2048-RXKeptBytes);
 					}
 					catch
 					{
 						ErrorString = "There Was a problem reading from the Network Stream.\n";
 						MessageBox.Show(ErrorString,"ICEMan Read Error");
+						return(ERROR_STATUS.BOARD_NOT_FOUND);
 					}
+					// No bytes from a readable socket: the board closed the link.
+					if (nBytes==0)
+						return(ERROR_STATUS.BOARD_NOT_FOUND);
+					nBytes = nBytes + RXKeptBytes;
+					RXKeptBytes = 0;
 					Win32Timer.GetCurrentTime(ref(TimeSpan));
 					// A single read can hold several frames. Each pass consumes one frame and
-					// lowers nBytes until the buffer is empty or rejected.
+					// lowers nBytes until the buffer is empty, kept or rejected.
 					while(nBytes>0)
 					{
 						TCPIPActive=true;
@@ -547,7 +577,12 @@ namespace Inverter.ICEManComms
 
 		public void HandleTCPIPError()
 		{
-			
+			// The link failed: close it and let DoThread connect again with a new client.
+			ICEManStream.Close();
+			ICEManClient.Close();
+			ICEManClient = new System.Net.Sockets.TcpClient();
+			RXKeptBytes = 0;
+			TCPIPStatus = TCPIP_STATUS.StatusUnknown;
 		}
 		
 		public bool GetTCPIPState()
@@ -566,19 +601,22 @@ namespace Inverter.ICEManComms
 			{
 				ICEManClient.Connect(ICEManIPAddress,ICEManPortID);
 			}
-			catch
+			catch (Exception ConnectError)
 			{
+				// Only the first failure is shown; DoThread retries quietly while it stays BeginConnect.
+				bool Retrying = (TCPIPStatus == TCPIP_STATUS.BeginConnect);
 				TCPIPStatus = TCPIP_STATUS.BeginConnect;
 
                 int n;
-                // A new SocketException takes the last Win32 error code rather than the code from
-                // the caught exception.
-                SocketException SExcep = new SocketException();
+                // The code is the caught SocketException's; any other exception takes the last
+                // Win32 error code.
+                SocketException SExcep = ConnectError as SocketException ?? new SocketException();
                 n = SExcep.ErrorCode;
 
 				ErrorString = "Connect Error: " + n.ToString("d");
 				ErrorString = ErrorString + "\nIP Address: " + ICEManIPAddress.ToString();
-				MessageBox.Show(ErrorString,"ICEMan Connect Error");
+				if (Retrying == false)
+					MessageBox.Show(ErrorString,"ICEMan Connect Error");
 				return;
 			}
 		
