@@ -175,7 +175,7 @@ namespace Inverter.Tests
 		}
 
 		[Fact]
-		public void CalculatorWritesTheNewGainAndBiasIntoTheSelectedCell()
+		public void CalculatorWritesTheNewGainAndBiasIntoTheSelectedCellAndKeepsThemWhenBothEstimatesAreEqual()
 		{
 			using (MainScreen Screen = ProgramRig.NewMainScreen())
 			using (Calibration Form = Open(Screen))
@@ -195,6 +195,9 @@ namespace Inverter.Tests
 				ProgramRig.Find<TextBox>(Form, "DMMHigh").Text = "4.0";
 				ProgramRig.Call(Form, "DMMHigh_Leave", null, EventArgs.Empty);
 
+				Click(Form, "CalculateButton");
+				// Measured again at the same reading the estimates are equal and there is no line to fit.
+				Click(Form, "MeasureLow");
 				Click(Form, "CalculateButton");
 
 				// Slope 1.0 / 0.99 on the shown gain 1.2; the line through 3.94 -> 4.0 meets 0 V at 20.2 mV.

@@ -284,7 +284,8 @@ namespace Inverter
             double Slope, Intercept;
             // Two-point fit of the meter readings against the board's own estimates, e.g. meter
             // 3.000/4.000 V against board 2.950/3.940 V gives a slope of 1.0101. If both estimates
-            // are equal the divisor is zero and the double result is infinite or NaN.
+            // are equal the divisor is zero: the boxes show the infinite or NaN result and the
+            // cell keeps its gain and bias.
             Slope = (HighReference - LowReference)/(HighEstimate - LowEstimate);
             // The intercept is taken through the high point, so the fitted line passes exactly
             // through the high reading pair.
@@ -292,10 +293,11 @@ namespace Inverter
             Intercept *= 1000;      //  Convert to mV
             Gain.Text = Slope.ToString("0.0000");
             Offset.Text = Intercept.ToString("0.0000");
+            if(HighEstimate == LowEstimate)    return;
 
             //  Calibration values V(actual) = V(old)*Gain(New) + Offset(new)
+            Intercept += Slope*CalOffset;
             Slope *= CalGain;
-            Intercept += CalOffset;
 
             //  This updates the UI with new calibration gain and offset 
             UpdateCellBiasGain(CellSelect.SelectedIndex,Slope,Intercept);
