@@ -325,6 +325,19 @@ namespace Inverter.Tests
 		}
 
 		[Fact]
+		public void ClosingOtherThanByCancelStopsTheTimer()
+		{
+			using (MainScreen Screen = ProgramRig.NewMainScreen())
+			{
+				ProgramRig.Call(Screen, "CalibrationButton_Click", null, EventArgs.Empty);
+				Calibration Form = (Calibration)Application.OpenForms["Calibration"];
+				System.Threading.Timer UpdateTimer = ProgramRig.Get<System.Threading.Timer>(Form, "UpdateTimer");
+				Form.Close();
+				Assert.Throws<ObjectDisposedException>(() => UpdateTimer.Change(500, 500));
+			}
+		}
+
+		[Fact]
 		public void PreviousAndNextBoardStopAtTheEnds()
 		{
 			using (MainScreen Screen = ProgramRig.NewMainScreen())

@@ -160,6 +160,18 @@ namespace Inverter.Tests
 		}
 
 		[Fact]
+		public void ClosingOtherThanByTheCloseButtonStopsTheTimer()
+		{
+			using (MainScreen Screen = ProgramRig.NewMainScreen())
+			{
+				Diagnostics Form = OpenDiagnostics(Screen);
+				System.Threading.Timer UpdateTimer = ProgramRig.Get<System.Threading.Timer>(Form, "UpdateTimer");
+				Form.Close();
+				Assert.Throws<System.ObjectDisposedException>(() => UpdateTimer.Change(500, 500));
+			}
+		}
+
+		[Fact]
 		public void MessageLogKeeps256NewestFirstAndCountsOnlyWhatIsNew()
 		{
 			using (MainScreen Screen = ProgramRig.NewMainScreen())

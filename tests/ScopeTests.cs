@@ -83,6 +83,23 @@ namespace Inverter.Tests
 		}
 
 		[Fact]
+		public void ScopeAndExportHistoryStopTheirTimersWhenClosedOtherThanByExit()
+		{
+			using (MainScreen Screen = ProgramRig.NewMainScreen())
+			{
+				ICEManInterface ICEMan = ProgramRig.Get<ICEManInterface>(Screen, "ICEManHandle");
+				ScopeData Scope = ProgramRig.Get<ScopeData>(Screen, "scopeData");
+				DataScope Form = new DataScope(ICEMan, Scope, ProgramRig.Get<DriveData>(Screen, "driveData"));
+				ExportHistory History = new ExportHistory(ICEMan, ProgramRig.Get<PackMasterData>(Screen, "batteryData"), Scope);
+				Form.Show();
+				Form.Close();
+				History.Dispose();
+				Assert.Throws<System.ObjectDisposedException>(() => ProgramRig.Get<System.Threading.Timer>(Form, "CheckTimer").Change(500, 500));
+				Assert.Throws<System.ObjectDisposedException>(() => ProgramRig.Get<System.Threading.Timer>(History, "CheckTimer").Change(500, 500));
+			}
+		}
+
+		[Fact]
 		public void ScopeSetIsReadyOnlyAfterItsLastChunkAndOnlyOnce()
 		{
 			using (MainScreen Screen = ProgramRig.NewMainScreen())

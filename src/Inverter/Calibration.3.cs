@@ -712,5 +712,11 @@ namespace Inverter
             SetFirmwareMode(false);
             Close();
         }
+        protected override void Dispose(bool disposing)
+        {
+            //  The timer stops however the form was closed, not only by Cancel
+            if(disposing && UpdateTimer != null)    UpdateTimer.Dispose();
+            base.Dispose(disposing);
+        }
 	}
 }

@@ -112,12 +112,14 @@ namespace Inverter
 		#region CLEAN_UP_CODE
 		/// <summary>
 		/// components stays null unless the designer created container-owned components. The graph
-		/// controls are released through the form's Controls collection by base.Dispose.
+		/// controls are released through the form's Controls collection by base.Dispose. The timer
+		/// is released here too, however the form was closed.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
 			if (disposing)
 			{
+				CheckTimer.Dispose();
 				if (components != null) 
 				{
 					components.Dispose();

@@ -198,6 +198,10 @@ namespace Inverter
 		{
 			if( disposing )
 			{
+				if( UpdateTimer != null )
+				{
+					UpdateTimer.Dispose();
+				}
 				if(components != null)
 				{
 					components.Dispose();

@@ -80,6 +80,7 @@ namespace Inverter
 		{
 			if( disposing )
 			{
+				CheckTimer.Dispose();
 				if (components != null) 
 				{
 					components.Dispose();
