@@ -57,7 +57,7 @@ namespace Inverter
 
 			TimerCallback callbackMethod = new TimerCallback(CheckTimer_Elapsed);
 			// The callback first fires after 1000 ms and then every 500 ms on a thread-pool
-			// thread, not the UI thread, so everything it reaches runs off the UI thread.
+			// thread; it hands its work to the form's thread.
 			CheckTimer = new System.Threading.Timer( callbackMethod, null,1000,500);
 
 			PackMasterData			Batteries;
@@ -421,6 +421,17 @@ namespace Inverter
 		}
 		private void CheckTimer_Elapsed(object sender)
 		{
+			// The timer runs on a pool thread: update the controls on the form's own thread.
+			if (IsHandleCreated == false)
+			{
+				return;
+			}
+			if (InvokeRequired)
+			{
+				BeginInvoke(new TimerCallback(CheckTimer_Elapsed), sender);
+				return;
+			}
+
 			UpdateGraphForm();
 			UpdateDisplayData();	
 		}
