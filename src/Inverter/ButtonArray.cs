@@ -57,6 +57,7 @@ public class ButtonArray : CollectionBase
 		if ((Count > 0))
 		{
 			HostForm.Controls.Remove(this[Count - 1]);
+			this[Count - 1].Dispose();
 			List.RemoveAt(Count - 1);
 		}
 	}

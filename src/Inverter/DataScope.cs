@@ -1073,6 +1073,7 @@ namespace Inverter
                 // CheckForNewData path as live data.
                 ReadPhaseDataFromFile(Filename);
 			}
+			MyStream.Dispose();
 		}
         #endregion
     }

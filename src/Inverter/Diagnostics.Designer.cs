@@ -91,6 +91,7 @@ namespace Inverter
         private TimeRecord FinishTime;
 
         private bool UpdateListView;
+        private bool UpdateRS485List = true;
         private int EchoCount;
         private Label FiveVoltLabel;
         private TextBox FiveVoltSupply;
@@ -1385,7 +1386,7 @@ namespace Inverter
                 UpdateRS485Information();
             }
 
-            if( UpdateListView )
+            if( CommsTab.SelectedIndex == 0 ? UpdateListView : UpdateRS485List )
             {
                 //
                 // Update and display any messages from the logs
@@ -1668,12 +1669,12 @@ namespace Inverter
         {
             if( RS485PauseButton.Text == "Pause" )
             {
-                UpdateListView = false;
+                UpdateRS485List = false;
                 RS485PauseButton.Text = "Start";
             }
             else
             {
-                UpdateListView = true;
+                UpdateRS485List = true;
                 RS485PauseButton.Text = "Pause";
             }
         }
