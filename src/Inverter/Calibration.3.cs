@@ -293,11 +293,13 @@ namespace Inverter
             Intercept *= 1000;      //  Convert to mV
             Gain.Text = Slope.ToString("0.0000");
             Offset.Text = Intercept.ToString("0.0000");
-            if(HighEstimate == LowEstimate)    return;
 
             //  Calibration values V(actual) = V(old)*Gain(New) + Offset(new)
             Intercept += Slope*CalOffset;
             Slope *= CalGain;
+            //  A result the cell's boxes cannot hold (gain 0 to 32000, bias -1000 to 1000 mV, or no
+            //  number at all) leaves the cell as it was
+            if(!(Slope >= 0 && Slope <= 32000 && Math.Abs(Intercept) <= 1000))    return;
 
             //  This updates the UI with new calibration gain and offset 
             UpdateCellBiasGain(CellSelect.SelectedIndex,Slope,Intercept);
