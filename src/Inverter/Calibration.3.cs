@@ -284,7 +284,8 @@ namespace Inverter
             double Slope, Intercept;
             // Two-point fit of the meter readings against the board's own estimates, e.g. meter
             // 3.000/4.000 V against board 2.950/3.940 V gives a slope of 1.0101. If both estimates
-            // are equal the divisor is zero and the double result is infinite or NaN.
+            // are equal the divisor is zero: the boxes show the infinite or NaN result and the
+            // cell keeps its gain and bias.
             Slope = (HighReference - LowReference)/(HighEstimate - LowEstimate);
             // The intercept is taken through the high point, so the fitted line passes exactly
             // through the high reading pair.
@@ -294,8 +295,11 @@ namespace Inverter
             Offset.Text = Intercept.ToString("0.0000");
 
             //  Calibration values V(actual) = V(old)*Gain(New) + Offset(new)
+            Intercept += Slope*CalOffset;
             Slope *= CalGain;
-            Intercept += CalOffset;
+            //  A result the cell's boxes cannot hold (gain 0 to 32000, bias -1000 to 1000 mV, or no
+            //  number at all) leaves the cell as it was
+            if(!(Slope >= 0 && Slope <= 32000 && Math.Abs(Intercept) <= 1000))    return;
 
             //  This updates the UI with new calibration gain and offset 
             UpdateCellBiasGain(CellSelect.SelectedIndex,Slope,Intercept);
@@ -709,6 +713,12 @@ namespace Inverter
             }
             SetFirmwareMode(false);
             Close();
+        }
+        protected override void Dispose(bool disposing)
+        {
+            //  The timer stops however the form was closed, not only by Cancel
+            if(disposing && UpdateTimer != null)    UpdateTimer.Dispose();
+            base.Dispose(disposing);
         }
 	}
 }
