@@ -12,13 +12,6 @@ namespace Inverter.Tests
 	public class MainScreenTests
 	{
 		/// <summary>The main window after its Load, as it is shown.</summary>
-		static MainScreen LoadedScreen()
-		{
-			MainScreen Screen = ProgramRig.NewMainScreen();
-			ProgramRig.Call(Screen, "MainScreen_Load", Screen, EventArgs.Empty);
-			return Screen;
-		}
-
 		static void Tick(MainScreen Screen)
 		{
 			ProgramRig.Call(Screen, "ScreenUpdateTimer_Elapsed", Screen, EventArgs.Empty);
@@ -56,7 +49,7 @@ namespace Inverter.Tests
 		[Fact]
 		public void ChargerAndBMSFramesReachTheDisplay()
 		{
-			using (MainScreen Screen = LoadedScreen())
+			using (MainScreen Screen = ProgramRig.NewMainScreen())
 			{
 				ICEManInterface ICEMan = ProgramRig.Get<ICEManInterface>(Screen, "ICEManHandle");
 				ProgramRig.Receive(ICEMan, TCPIPMessageType.SEND_CHARGER_STATUS,
@@ -95,7 +88,7 @@ namespace Inverter.Tests
 		[Fact]
 		public void GraphMenuChoiceShowsThatHistory()
 		{
-			using (MainScreen Screen = LoadedScreen())
+			using (MainScreen Screen = ProgramRig.NewMainScreen())
 			{
 				ICEManInterface ICEMan = ProgramRig.Get<ICEManInterface>(Screen, "ICEManHandle");
 				ProgramRig.Get<ToolStripMenuItem>(Screen, "G1_MotorSpeed").PerformClick();
@@ -130,7 +123,7 @@ namespace Inverter.Tests
 		[Fact]
 		public void SportModeLampLightsInItsColour()
 		{
-			using (MainScreen Screen = LoadedScreen())
+			using (MainScreen Screen = ProgramRig.NewMainScreen())
 			using (Bitmap Picture = new Bitmap(60, 70))
 			using (Graphics Canvas = Graphics.FromImage(Picture))
 			{
@@ -145,7 +138,7 @@ namespace Inverter.Tests
 		[Fact]
 		public void BoardCountAboveTwentyIsClamped()
 		{
-			using (MainScreen Screen = LoadedScreen())
+			using (MainScreen Screen = ProgramRig.NewMainScreen())
 			{
 				ICEManInterface ICEMan = ProgramRig.Get<ICEManInterface>(Screen, "ICEManHandle");
 				ProgramRig.Receive(ICEMan, TCPIPMessageType.SEND_BMS_BOARD_DATA, BoardWords(25));
@@ -159,7 +152,7 @@ namespace Inverter.Tests
 		[Fact]
 		public void SelectedBoardBeyondTheListFallsBackToTheFirst()
 		{
-			using (MainScreen Screen = LoadedScreen())
+			using (MainScreen Screen = ProgramRig.NewMainScreen())
 			{
 				ICEManInterface ICEMan = ProgramRig.Get<ICEManInterface>(Screen, "ICEManHandle");
 				ListView List = ProgramRig.Find<ListView>(Screen, "BMSListView");

@@ -40,10 +40,15 @@ namespace Inverter.Tests
 			Acceptor.Start();
 		}
 
-		/// <summary>A main window, built (not shown) as Main builds it; dispose it to stop its threads.</summary>
+		/// <summary>
+		/// A main window, built as Main builds it and loaded as showing it does (not shown), so its
+		/// screen timer finds the graphs when a test pumps messages; dispose it to stop its threads.
+		/// </summary>
 		public static MainScreen NewMainScreen()
 		{
-			return new MainScreen();
+			MainScreen Screen = new MainScreen();
+			Call(Screen, "MainScreen_Load", Screen, EventArgs.Empty);
+			return Screen;
 		}
 
 		public static T Get<T>(object Owner, string Name)
