@@ -49,6 +49,27 @@ namespace Inverter.Tests
 			return Enumerable.Range(0, Count).Select(i => (short)Word(i)).ToArray();
 		}
 
+		/// <summary>Runs Action, closing each message box it shows; returns their captions.</summary>
+		static List<string> ClosingMessageBoxes(Action Action)
+		{
+			List<string> Captions = new List<string>();
+			using (System.Windows.Forms.Timer Closer = new System.Windows.Forms.Timer())
+			{
+				Closer.Interval = 100;
+				Closer.Tick += delegate
+				{
+					foreach (Form Box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					{
+						Captions.Add(Box.Text);
+						Box.Close();
+					}
+				};
+				Closer.Start();
+				Action();
+			}
+			return Captions;
+		}
+
 		[Fact]
 		public void LoadAsksForTheRecordsAndPackMasterGainsGoBackWithTheEditedOne()
 		{
@@ -278,6 +299,25 @@ namespace Inverter.Tests
 
 				Click(Form, "Cancel");
 				Assert.Equal(new short[] { 23, 0 }, Sent(ICEMan, TCPIPMessageType.SEND_USER_COMMAND));
+			}
+		}
+
+		[Fact]
+		public void HexRecordWithABadChecksumFailsTheReadWhileGoodOnesRead()
+		{
+			using (MainScreen Screen = ProgramRig.NewMainScreen())
+			{
+				FirmwareData Firmware = ProgramRig.Get<FirmwareData>(Screen, "firmwareData");
+				string HexFile = Path.Combine(Path.GetTempPath(), "CalibrationTests.m00");
+				// A good record at 0x0120; the bad one had its first byte changed from 12 to 13.
+				File.WriteAllLines(HexFile, new[] { "S0030000FC", "S2140001201234000000000000000000000000000084", "S804000000FB" });
+				Assert.Empty(ClosingMessageBoxes(() => Firmware.ReadMotorolaHexFile(HexFile)));
+				Assert.Equal("Read OK", Firmware.StatusText);
+				Assert.Equal(0x12, Firmware.HexFile.MemoryImage[0x120]);
+
+				File.WriteAllLines(HexFile, new[] { "S0030000FC", "S21400000013340000000000000000000000000000A5", "S804000000FB" });
+				Assert.Equal(new[] { "Hex File Read Error" }, ClosingMessageBoxes(() => Firmware.ReadMotorolaHexFile(HexFile)));
+				Assert.Equal("Read Fail", Firmware.StatusText);
 			}
 		}
 

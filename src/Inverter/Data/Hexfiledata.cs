@@ -79,7 +79,7 @@ namespace Inverter.Data {
 
 		/// <summary>
 		/// Reads S2 data records into HexFile; the first line is skipped, and an S8 record or any
-		/// other type ends reading.
+		/// other type ends reading. A record whose checksum does not match stops the read.
 		/// </summary>
 		public void ReadMotorolaHexFile(string FileName) {
 			// This function reads the programming hexadecimal file.
@@ -135,6 +135,7 @@ namespace Inverter.Data {
 							// shown.
 							ArrayIndex = Convert.ToUInt16(addressString, 16);
 							calcSum = (sbyte)DataCount;
+							calcSum += (sbyte)(ArrayIndex >> 8);
 							calcSum += (sbyte)ArrayIndex;
 
 							// Process data bytes.
@@ -158,11 +159,15 @@ namespace Inverter.Data {
 							}
 							// Read data file checksum.
 							tempString = tempBuffer.Substring(tempCount, 2);
-							// The checksum is added to calcSum, but no comparison is made, so a
-							// bad sum does not stop the read.
+							// The checksum is the ones' complement of the other bytes' sum, so with
+							// it added every byte of a good record sums to 0xFF; a bad sum throws to
+							// the read error below.
 							sbyte dataSum = Convert.ToSByte(tempString, 16);
 							calcSum += dataSum;
 							sbyte fileSum = calcSum;
+							if (fileSum != -1) {
+								throw new InvalidDataException("Bad checksum");
+							}
 
 						} else if (String.Compare(codeString, endString) == 0) {
 							// Look for an end of file string.
@@ -170,20 +175,23 @@ namespace Inverter.Data {
 							finished = true;
 
 						} else {
+							StatusText = "Read Fail";
 							MessageBox.Show(codeString, "Bad Command");
 							finished = true;
 
 						}
 					} while (finished == false);
-
-					// Finished reading the file.
-					hexFile.Close();
-
 				}
 				catch {
-					// Any parse or range error lands here and reports how many lines were read.
+					// Any parse, range or checksum error lands here and reports how many lines
+					// were read.
+					StatusText = "Read Fail";
 					tempString = "Lines Read:" + Lines;
 					MessageBox.Show(tempString, "Hex File Read Error");
+				}
+				finally {
+					// Finished reading the file.
+					hexFile.Close();
 				}
 			}
 		}
