@@ -1,6 +1,8 @@
 using System.Collections;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
 using Inverter.Data;
@@ -79,6 +81,36 @@ namespace Inverter.Tests
 					Assert.Equal(2, Sent.Count);
 					Assert.All(Sent, Frame => Assert.Equal(new short[] { (short)ScopeModeType.SCOPE_OFF, 0 }, Frame.Value));
 				}
+			}
+		}
+
+		[Fact]
+		public void PhaseFileSavedUnderACommaCultureKeepsItsFormatAndReadsBack()
+		{
+			CultureInfo Culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				using (MainScreen Screen = ProgramRig.NewMainScreen())
+				{
+					ICEManInterface ICEMan = ProgramRig.Get<ICEManInterface>(Screen, "ICEManHandle");
+					ScopeData Scope = ProgramRig.Get<ScopeData>(Screen, "scopeData");
+					ScopeDataRecord Shown = Scope.GetDataToDisplay();
+					SendSet(ICEMan, 0);
+					float[] Sent = (float[])Shown.ChannelTwo.Clone();
+					string[] Before = Directory.GetFiles(ProgramRig.LogFolder, "Phase Data at *");
+					Scope.SavePhaseDataToFile();
+					string Saved = Directory.GetFiles(ProgramRig.LogFolder, "Phase Data at *").Except(Before).Single();
+
+					Assert.Equal("1\t-29.3\t0\t-59.3\t0\t-89.3\t", File.ReadLines(Saved).ElementAt(9));
+					SendSet(ICEMan, 1000);
+					Scope.ReadPhaseDataFromFile(Saved);
+					Assert.Equal(Sent, Shown.ChannelTwo);
+				}
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = Culture;
 			}
 		}
 

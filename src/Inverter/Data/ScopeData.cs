@@ -461,12 +461,14 @@ namespace Inverter.Data
 				{
 					// Each row ends with a trailing tab. With the count of 6, the reader's last
 					// field keeps that tab, which number parsing accepts as trailing white space.
+					// Values are written with the invariant culture's '.', since the reader also
+					// splits at commas.
 					file.Write("{0}\t{1}\t", inverterData.HallStateA[i], 
-											 inverterData.ChannelOne[i]);
+											 inverterData.ChannelOne[i].ToString(CultureInfo.InvariantCulture));
 					file.Write("{0}\t{1}\t", inverterData.HallStateB[i], 
-											 inverterData.ChannelTwo[i]);
+											 inverterData.ChannelTwo[i].ToString(CultureInfo.InvariantCulture));
 					file.Write("{0}\t{1}\t", inverterData.HallStateC[i], 
-											 inverterData.ChannelThree[i]);
+											 inverterData.ChannelThree[i].ToString(CultureInfo.InvariantCulture));
 					file.WriteLine("");
 				}
 			
@@ -513,14 +515,12 @@ namespace Inverter.Data
 						string[] pointData		= pointRecord.Split(delimitors,6);
 
 						inverterData.HallStateA[i]	= Convert.ToInt32(	pointData[0]);
-						inverterData.ChannelOne[i]	= Convert.ToSingle(	pointData[1]);
+						inverterData.ChannelOne[i]	= Convert.ToSingle(	pointData[1], CultureInfo.InvariantCulture);
 						inverterData.HallStateB[i]	= Convert.ToInt32(	pointData[2]);
-						inverterData.ChannelTwo[i]	= Convert.ToSingle(	pointData[3]);
+						inverterData.ChannelTwo[i]	= Convert.ToSingle(	pointData[3], CultureInfo.InvariantCulture);
 						inverterData.HallStateC[i]	= Convert.ToInt32(	pointData[4]);
-						inverterData.ChannelThree[i]= Convert.ToSingle(	pointData[5]);
+						inverterData.ChannelThree[i]= Convert.ToSingle(	pointData[5], CultureInfo.InvariantCulture);
 					}
-	
-					inFile.Close();
 
 					inverterData.DataReady		= 1;
 					inverterData.NumberPoints	= 200;
@@ -532,6 +532,10 @@ namespace Inverter.Data
 					errorMessage = "Error reading file:" + FileName;
 					MessageBox.Show(errorMessage, "File Error", 
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+				finally
+				{
+					inFile.Close();
 				}
 			}
 		}
