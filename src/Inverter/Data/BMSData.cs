@@ -43,9 +43,8 @@ namespace Inverter.Data
 		{
 			Updated = true;
 			CellState = CellStatus.IDLE;
-			CellIndex = 0;
-			// The constructor argument goes into CycleCount, while CellIndex is always left at 0.
-			CycleCount = Index;
+			CellIndex = Index;
+			CycleCount = 0;
 			PumpDutyCycle = 0;
 			Bias = 0;
 			// Every cell starts with the same default gain and no bias until calibrated.

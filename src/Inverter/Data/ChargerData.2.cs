@@ -116,9 +116,9 @@ public class ChargerData
             LogCount = 0;
         }
 
-        // Efficiency is only meaningful while charging. For example, 900 W out of 1000 W in gives
-        // 90 %, and every other mode reports 0.
-        if (ProgramMode == ChargerStatus.CHARGER_MODE)
+        // Efficiency is only meaningful while charging with power coming in. For example, 900 W
+        // out of 1000 W in gives 90 %, and every other case reports 0.
+        if (ProgramMode == ChargerStatus.CHARGER_MODE && ACPower != 0)
             RealTimeEfficiency = 100.0 * Math.Abs(BatteryPower / ACPower);
         else
             RealTimeEfficiency = 0.0;
@@ -135,6 +135,10 @@ public class ChargerData
         history.BatteryPower[history.WriteIndex]   = BatteryPower;
         history.BatteryCurrent[history.WriteIndex] = BatteryCurrent;
         history.BatteryVoltage[history.WriteIndex] = BatteryVoltage;
+
+        // The main window shows the internal temperature as the ambient one.
+        history.AmbientTemp[history.WriteIndex]    = InternalTemp;
+        history.HeatsinkTemp[history.WriteIndex]   = HeatsinkTemp;
 
         // Update the write index
         history.WriteIndex++;
@@ -163,6 +167,9 @@ public class ChargerData
             history.BatteryPower[i]          = 0;
             history.BatteryCurrent[i]        = 0;
             history.BatteryVoltage[i]        = 0;
+
+            history.AmbientTemp[i]           = 0;
+            history.HeatsinkTemp[i]          = 0;
         }
     }
 
@@ -380,8 +387,8 @@ public class ChargerData
         return DataName;
     }
     /// <summary>
-    /// Returns the last 300 samples for the chosen view, together with axis limits. An unrecognised
-    /// view leaves the series zeroed and the default axis of 0 to 10 in steps of 2.
+    /// Returns the last NoPts samples for the chosen view, together with axis limits. An
+    /// unrecognised view leaves the series zeroed and the default axis of 0 to 10 in steps of 2.
     /// </summary>
     public PointF[] GetDisplayData(int NoPts, ChargerDataType ViewType, out int yMin, out int yMax, out int yInterval)
     {
@@ -438,13 +445,13 @@ public class ChargerData
     }
 
     /// <summary>
-    /// Starts 300 samples behind the write index, so points come out oldest first. With WriteIndex
-    /// = 100 and BufferSize = 1200, reading begins at 1000 and wraps to 0 after 1199. X values run
-    /// from 1 upward.
+    /// Starts NoPts samples behind the write index, so the latest points come out oldest first.
+    /// With WriteIndex = 100, NoPts = 300 and BufferSize = 1200, reading begins at 1000 and wraps
+    /// to 0 after 1199. X values run from 1 upward.
     /// </summary>
     private void CopyDisplayData(ref PointF[] Series, Double[] DataSource, int NoPts)
     {
-        int Read_Index = history.WriteIndex - 300;
+        int Read_Index = history.WriteIndex - NoPts;
         if (Read_Index < 0)
             Read_Index = Read_Index + history.BufferSize;
 
@@ -460,7 +467,7 @@ public class ChargerData
     }
 
     /// <summary>
-    /// Scans the same 300-sample window for its minimum and maximum, then picks a tick step from
+    /// Scans the last 300 samples for their minimum and maximum, then picks a tick step from
     /// the span. The limits are snapped to multiples of that step. The window must not be larger
     /// than the buffer.
     /// </summary>

@@ -114,7 +114,7 @@ namespace Inverter.Data {
 			using (StreamWriter errorFile = File.AppendText(ErrorFile)) {
 				errorFile.WriteLine("");
 				// Add some error information to the file.
-				errorFile.WriteLine(String.Format("Error Recorded at {0} ms", errorTime.ToString("%h:mm:ss.fff")));
+				errorFile.WriteLine(String.Format("Error Recorded at {0} ms", errorTime.ToString("H:mm:ss.fff")));
 				errorFile.WriteLine(String.Format("Error = {0}", ((ErrorStatus)ErrorState).ToString("")));
 				errorFile.WriteLine(String.Format("Error Value = {0}", ErrorValue.ToString("")));
 				errorFile.WriteLine(String.Format("Mode Timer = {0}", TimerCount.ToString("")));

@@ -456,7 +456,7 @@ namespace Inverter.Data
 			int ReadIndex;
 
 			// Get latest data samples
-            ReadIndex = history.WriteIndex - 300;
+            ReadIndex = history.WriteIndex - NoPts;
 			if(ReadIndex < 0) ReadIndex += history.BufferSize; 
 
 			// Copy the data from the DataSource to an array of "PointF(xAxis, YAxis)" structures 

@@ -358,8 +358,10 @@ namespace Inverter.Data
             // Offsets are sent unscaled.
             NewDataMessage.Data[22] = (short)myDriveCalibration.ThrottleLevelOffset;
             NewDataMessage.Data[23] = (short)myDriveCalibration.BrakePressureOffset;
-            NewDataMessage.Data[24] = (short)((myDriveCalibration.KTY2TempOffset + 0.05) * 10.0);
-            NewDataMessage.Data[25] = (short)((myDriveCalibration.KTY1TempOffset + 0.05) * 10.0);
+            // The temperature offsets may be negative, so they are rounded with Math.Round too:
+            // -2.5 goes back as -25.
+            NewDataMessage.Data[24] = (short)Math.Round(myDriveCalibration.KTY2TempOffset * 10.0);
+            NewDataMessage.Data[25] = (short)Math.Round(myDriveCalibration.KTY1TempOffset * 10.0);
             SendICEManMessage(NewDataMessage);
         }
 

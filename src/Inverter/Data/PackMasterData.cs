@@ -643,11 +643,12 @@ namespace Inverter.Data
             BMSSettingsUpdated = false;
 
             // Callers pass a 1-based board number, and the decrement turns it into an array index.
+            // A number above the count gives the last board; 0, or no boards, gives the first.
             if (BMSBoardIndex > NumberBoards)
             {
                 BMSBoardIndex = NumberBoards;
             }
-            else
+            if (BMSBoardIndex > 0)
             {
                 BMSBoardIndex--;
             }
@@ -802,7 +803,7 @@ namespace Inverter.Data
 
             // Whole years are removed counting from the fixed start year, 366 days for a leap
             // year.
-            while (DayIndex >= 365)
+            while (DayIndex >= (DateTime.IsLeapYear(CurrentYear) ? 366 : 365))
             {
                 IsLeapYear = DateTime.IsLeapYear(CurrentYear);
                 if (IsLeapYear)
