@@ -265,7 +265,7 @@ namespace Inverter.ICEManComms
 			if (nBytes<4 || (RX.Length>MaxLength && RX.Length<=256))
 			{
 				RXKeptBytes = nBytes;
-				RX.Type = 240;
+				RX.Type = (short) TCPIPMessageType.MESSAGE_TYPE_UNKNOWN;
 				nBytes = 0;
 				return (RX);
 			}
@@ -273,9 +273,9 @@ namespace Inverter.ICEManComms
 			{
 				s = "Type="+ RX.Type.ToString("d");
 				MessageBox.Show(s,"Bad Message Type");
-				// 240 marks a rejected frame. Setting nBytes to 0 drops everything else in the
-				// buffer.
-				RX.Type = 240;
+				// MESSAGE_TYPE_UNKNOWN marks a rejected frame. Setting nBytes to 0 drops everything
+				// else in the buffer.
+				RX.Type = (short) TCPIPMessageType.MESSAGE_TYPE_UNKNOWN;
 				nBytes = 0;
 				return (RX);
 			}
@@ -283,7 +283,7 @@ namespace Inverter.ICEManComms
 			{
 				s = "Length="+ RX.Length.ToString("d");
 				MessageBox.Show(s,"Bad Message Length");
-				RX.Type = 240;
+				RX.Type = (short) TCPIPMessageType.MESSAGE_TYPE_UNKNOWN;
 				nBytes = 0;
 				return (RX);
 			}
@@ -302,7 +302,7 @@ namespace Inverter.ICEManComms
 				{
 					s = "Array Over Run Error: Index="+ i.ToString("d");
 					MessageBox.Show(s,"Assemble Message");
-					RX.Type = 240;
+					RX.Type = (short) TCPIPMessageType.MESSAGE_TYPE_UNKNOWN;
 					nBytes = 0;
 					return (RX);
 				}
