@@ -529,7 +529,7 @@ namespace Inverter.ICEManComms
 				Win32Timer.GetCurrentTime(ref(TimeSpan));
 				// The bytes just written are parsed again only so the outgoing frame gets logged.
 				// A single frame leaves nBytes at 0.
-				TCPIPMessageRecord OutMessage = AssembleMessage(ref outmessage,ref nBytes,TimeSpan,(short)0);
+				TCPIPMessageRecord OutMessage = AssembleMessage(ref outmessage,ref nBytes,TimeSpan,0);
 				if (ErrorStatus != ERROR_STATUS.NO_ERROR)
 				{
 					ErrorString = "TCP/IP Error" + ((int) ErrorStatus).ToString("d");
@@ -567,7 +567,7 @@ namespace Inverter.ICEManComms
 					{
 						TCPIPActive=true;
 						Win32Timer.GetCurrentOffset(ref(LastRXTime));
-						TCPIPMessageRecord TCPIPMessage = AssembleMessage(ref message,ref nBytes,TimeSpan,(short)1);
+						TCPIPMessageRecord TCPIPMessage = AssembleMessage(ref message,ref nBytes,TimeSpan,1);
 						ProcessMessage(TCPIPMessage);
 					}
 				}
