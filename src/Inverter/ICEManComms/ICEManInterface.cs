@@ -607,13 +607,11 @@ namespace Inverter.ICEManComms
 				bool Retrying = (TCPIPStatus == TCPIP_STATUS.BeginConnect);
 				TCPIPStatus = TCPIP_STATUS.BeginConnect;
 
-                int n;
                 // The code is the caught SocketException's; any other exception takes the last
                 // Win32 error code.
                 SocketException SExcep = ConnectError as SocketException ?? new SocketException();
-                n = SExcep.ErrorCode;
 
-				ErrorString = "Connect Error: " + n.ToString("d");
+				ErrorString = "Connect Error: " + SExcep.ErrorCode.ToString("d");
 				ErrorString = ErrorString + "\nIP Address: " + ICEManIPAddress.ToString();
 				if (Retrying == false)
 					MessageBox.Show(ErrorString,"ICEMan Connect Error");
