@@ -203,15 +203,15 @@ namespace Inverter.UserControls
 				// bars give a bar width of 12 and ticks at 12, 60, 108 px past the left edge. This
 				// holds only when each label spans four bars.
 				XAxisCenter			= AxisRect.Left + (int) ((count*4-3)*barWidth);
-				g.DrawLine(axesPen, XAxisCenter, (int) (AxisRect.Bottom-2),
-					XAxisCenter,(int) (AxisRect.Bottom +2));
+				g.DrawLine(axesPen, XAxisCenter, AxisRect.Bottom-2,
+					XAxisCenter,AxisRect.Bottom +2);
 
 				xLab			= Histogram.StartTime + 
 					((count - 1) * Histogram.xAxisStepSize);
 				
 				if( labelSpacing < 22)
 				{
-					PointF drawPoint	= new PointF((int)(XAxisCenter-6), (int) YAxisCenter );
+					PointF drawPoint	= new PointF(XAxisCenter-6, YAxisCenter );
 					using(Matrix currentPoleMatrix	= g.Transform)
 					using(Matrix newPoleMatrix		= new Matrix())
 					{
