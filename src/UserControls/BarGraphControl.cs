@@ -229,11 +229,11 @@ namespace Inverter.UserControls
 			}
 			
 			// Plot the Y axis points - power.
-			float numberLabels = ((float)AxisRect.Height / (Histogram.NumberOfYLabels - 1));
+			float yLabelSpacing = ((float)AxisRect.Height / (Histogram.NumberOfYLabels - 1));
 
 			for (int count = 0; count < (Histogram.NumberOfYLabels); count++)
 			{
-				YAxisCenter			= AxisRect.Bottom - (int) (count * numberLabels);
+				YAxisCenter			= AxisRect.Bottom - (int) (count * yLabelSpacing);
 				yLab				= Histogram.yAxisMinimum + count * Histogram.yAxisStepSize;
 				g.DrawLine(axesPen, AxisRect.Left-2, YAxisCenter,
 					AxisRect.Left+2,YAxisCenter);
