@@ -162,17 +162,17 @@ namespace Inverter.UserControls
 			H			= AxisRect.Bottom;
 			L			= AxisRect.Left;
 
-			using(Matrix currentPoleMatrix	= g.Transform)
-			using(Matrix newPoleMatrix		= new Matrix())
+			using(Matrix currentMatrix	= g.Transform)
+			using(Matrix newMatrix		= new Matrix())
 			{
 				// Rotate the graphics object about the point	
-				newPoleMatrix.RotateAt( 270, new PointF( L , H));
-				g.Transform					= newPoleMatrix;
+				newMatrix.RotateAt( 270, new PointF( L , H));
+				g.Transform					= newMatrix;
 
 				g.DrawString(yAxisName, aFont, brush, L+Wcentre, H - 60);
 				// The saved transform is put back so later drawing in the same paint pass is not
 				// rotated.
-				g.Transform					= currentPoleMatrix;
+				g.Transform					= currentMatrix;
 			}
 			aFont.Dispose();
 			brush.Dispose();
@@ -212,14 +212,14 @@ namespace Inverter.UserControls
 				if( labelSpacing < 22)
 				{
 					PointF drawPoint	= new PointF(XAxisCenter-6, YAxisCenter );
-					using(Matrix currentPoleMatrix	= g.Transform)
-					using(Matrix newPoleMatrix		= new Matrix())
+					using(Matrix currentMatrix	= g.Transform)
+					using(Matrix newMatrix		= new Matrix())
 					{
-						newPoleMatrix.RotateAt( 40, drawPoint, MatrixOrder.Append );
-						g.Transform					= newPoleMatrix;
+						newMatrix.RotateAt( 40, drawPoint, MatrixOrder.Append );
+						g.Transform					= newMatrix;
 
 						g.DrawString(xLab.ToString(), aFont, brush, XAxisCenter - 6, YAxisCenter);
-						g.Transform					= currentPoleMatrix;
+						g.Transform					= currentMatrix;
 					}
 				}
 				else
