@@ -169,19 +169,19 @@ namespace Inverter.UserControls
 		}
 		private void DrawTitles(Graphics g, PowerGraphRecord GraphInfo)
 		{
-			int ht, wd, xOffset;
+			int xOffset;
 			int x, y;
 			
 			Font font = new Font(Font.FontFamily, Font.Size);
 			Brush brush = new SolidBrush(textColor); 
 			SizeF strSize = g.MeasureString(xAxisName, font);
 			xOffset = (int)(strSize.Width/2);
-			wd = GraphInfo.GraphRect.Bottom + 25;
+			y = GraphInfo.GraphRect.Bottom + 25;
 			x = GraphInfo.GraphRect.Left + GraphInfo.GraphRect.Width/2;
-			g.DrawString(xAxisName, font, brush, x - xOffset, wd);
+			g.DrawString(xAxisName, font, brush, x - xOffset, y);
 			strSize = g.MeasureString(yAxisName, font);
 			xOffset = (int)((GraphInfo.GraphRect.Height - strSize.Width)/2);
-			wd = GraphInfo.GraphRect.Bottom;
+			y = GraphInfo.GraphRect.Bottom;
 			x = GraphInfo.GraphRect.Left;
 			//keep the current matrix
 			using(System.Drawing.Drawing2D.Matrix mtx1 = g.Transform)
@@ -189,10 +189,10 @@ namespace Inverter.UserControls
 			using(System.Drawing.Drawing2D.Matrix mtx2 = new System.Drawing.Drawing2D.Matrix()){
 				// Rotating 270 degrees about the bottom-left corner turns the Y title to read
 				// bottom-to-top along the left edge.
-				mtx2.RotateAt(270, new PointF(x, wd));
+				mtx2.RotateAt(270, new PointF(x, y));
 				g.Transform = mtx2;  //set the transformation matrix
 				//draw the string with the new matrix
-				g.DrawString(yAxisName, font, brush, x + xOffset, wd - 60);
+				g.DrawString(yAxisName, font, brush, x + xOffset, y - 60);
 				// Restoring the saved transform keeps the rotation from affecting anything drawn
 				// afterwards.
 				g.Transform = mtx1;
@@ -202,8 +202,8 @@ namespace Inverter.UserControls
 		}
 		private void DrawAxesLabels(Graphics g, PowerGraphRecord GraphInfo)
 		{
-			int ht, wd;
-			int x, y;
+			int xOffset;
+			int x;
 			float xLabel, yLabel;
 			SizeF strSize;
 			Pen pen = new Pen(textColor);
@@ -211,27 +211,27 @@ namespace Inverter.UserControls
 			Brush brush = new SolidBrush(textColor);
 			// Tick spacing divides by NumberOfXLabels - 1, so a single label gives a zero divisor.
 			float dx = (float)GraphInfo.GraphRect.Width/(GraphInfo.NumberOfXLabels - 1);
-			float dy = (float)GraphInfo.GraphRect.Bottom;
+			float y = GraphInfo.GraphRect.Bottom;
 			for(int i = 0; i < GraphInfo.NumberOfXLabels; i++){
 				x = GraphInfo.GraphRect.Left + (int)(i*dx);
 				xLabel = GraphInfo.xAxisMinimum + (i*GraphInfo.xLabelInterval);
 				strSize = g.MeasureString(xLabel.ToString("0.0"), font);
-				wd = (int)(strSize.Width/2);
+				xOffset = (int)(strSize.Width/2);
 				g.DrawLine(pen, x, GraphInfo.GraphRect.Bottom - 2,
 					x, GraphInfo.GraphRect.Bottom + 2);
-				g.DrawString(xLabel.ToString("0.0"), font, brush, x - wd, dy + 5);
+				g.DrawString(xLabel.ToString("0.0"), font, brush, x - xOffset, y + 5);
 			}
 			// Y ticks are evenly spread from Bottom upward, one per label.
 			float yStep = (float)GraphInfo.GraphRect.Height/(GraphInfo.NumberOfYLabels - 1);
 			for(int i = 0; i < GraphInfo.NumberOfYLabels; i++){
-				dy = GraphInfo.GraphRect.Bottom - (int)(i*yStep);
+				y = GraphInfo.GraphRect.Bottom - (int)(i*yStep);
 				yLabel = GraphInfo.yAxisMinimum + (i*GraphInfo.yLabelInterval);
 				strSize = g.MeasureString(yLabel.ToString(), font);
 				x = GraphInfo.GraphRect.Left - ((int)strSize.Width + 5);
-				g.DrawLine(pen, GraphInfo.GraphRect.Left - 2, dy,
-					GraphInfo.GraphRect.Left + 2, dy);
+				g.DrawLine(pen, GraphInfo.GraphRect.Left - 2, y,
+					GraphInfo.GraphRect.Left + 2, y);
 				// The 9-pixel lift roughly centres the 12-point label text on its tick.
-				g.DrawString(yLabel.ToString(), font, brush, x, dy - 9);
+				g.DrawString(yLabel.ToString(), font, brush, x, y - 9);
 			}
 			pen.Dispose();
 			font.Dispose();
