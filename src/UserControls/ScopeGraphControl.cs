@@ -184,7 +184,7 @@ namespace Inverter.UserControls
         private void DrawXAxesLabels(Graphics g)
         {
             int x, xOffset;
-            float xAxis;
+            float xLabel;
             SizeF labelSize;
             
             Pen pen = new Pen(textColor);
@@ -201,12 +201,12 @@ namespace Inverter.UserControls
                 x = AxisRect.Left + (int)(i * xInterval);
                 // The label text comes from LabelInterval, independent of tick spacing, so the two
                 // only agree when LabelInterval times (NumberOfLabels - 1) equals the X range.
-                xAxis = GraphInfo.XAxis.AxisMin + (i * GraphInfo.XAxis.LabelInterval);
-                labelSize = g.MeasureString(xAxis.ToString("0.0"), font);
+                xLabel = GraphInfo.XAxis.AxisMin + (i * GraphInfo.XAxis.LabelInterval);
+                labelSize = g.MeasureString(xLabel.ToString("0.0"), font);
                 xOffset = (int)(labelSize.Width / 2);
 
                 g.DrawLine(pen, x, AxisRect.Bottom - 2, x, AxisRect.Bottom + 2);
-                g.DrawString(xAxis.ToString("0.0"), font, strBrush, x - xOffset, y + 3);
+                g.DrawString(xLabel.ToString("0.0"), font, strBrush, x - xOffset, y + 3);
             }
 
             pen.Dispose();
@@ -217,7 +217,7 @@ namespace Inverter.UserControls
         private void DrawYAxesLabels(Graphics g)
         {
             int x, xOffset;
-            float y, yAxis, yInterval;
+            float y, yLabel, yInterval;
             SizeF labelSize;
 
             Pen tickPen = new Pen(colourOne);
@@ -235,15 +235,15 @@ namespace Inverter.UserControls
                 for (int i = 0; i < GraphInfo.Y1Axis.NumberOfLabels; i++)
                 {
                     y = AxisRect.Bottom - (int)(i * yInterval);
-                    yAxis = GraphInfo.Y1Axis.AxisMin + (i * GraphInfo.Y1Axis.LabelInterval);
-                    labelSize = g.MeasureString(yAxis.ToString(), font);
+                    yLabel = GraphInfo.Y1Axis.AxisMin + (i * GraphInfo.Y1Axis.LabelInterval);
+                    labelSize = g.MeasureString(yLabel.ToString(), font);
                     // Series 1 labels sit 5 pixels left of the plot. Series 2 labels sit 35 pixels
                     // left so both columns fit, and series 3 labels go on the right edge.
                     x = AxisRect.Left - ((int)labelSize.Width + 5);
 
                     g.DrawLine(tickPen, AxisRect.Left - 2, y, AxisRect.Left + 2, y);
                     // The 9-pixel upward shift roughly centres the text on its tick.
-                    g.DrawString(yAxis.ToString(), font, textBrush1, x, y - 9);
+                    g.DrawString(yLabel.ToString(), font, textBrush1, x, y - 9);
                 }
             }
 
@@ -255,12 +255,12 @@ namespace Inverter.UserControls
                 for (int i = 0; i < GraphInfo.Y2Axis.NumberOfLabels; i++)
                 {
                     y = AxisRect.Bottom - (int)(i * yInterval);
-                    yAxis = GraphInfo.Y2Axis.AxisMin + (i * GraphInfo.Y2Axis.LabelInterval);
-                    labelSize = g.MeasureString(yAxis.ToString(), font);
+                    yLabel = GraphInfo.Y2Axis.AxisMin + (i * GraphInfo.Y2Axis.LabelInterval);
+                    labelSize = g.MeasureString(yLabel.ToString(), font);
                     x = AxisRect.Left - ((int)labelSize.Width + 35);
 
                     g.DrawLine(tickPen, AxisRect.Left - 2, y, AxisRect.Left + 2, y);
-                    g.DrawString(yAxis.ToString(), font, textBrush2, x, y - 9);
+                    g.DrawString(yLabel.ToString(), font, textBrush2, x, y - 9);
                 }
             }
 
@@ -272,12 +272,12 @@ namespace Inverter.UserControls
                 for (int i = 0; i < GraphInfo.Y3Axis.NumberOfLabels; i++)
                 {
                     y = AxisRect.Bottom - (int)(i * yInterval);
-                    yAxis = GraphInfo.Y3Axis.AxisMin + (i * GraphInfo.Y3Axis.LabelInterval);
-                    labelSize = g.MeasureString(yAxis.ToString(), font);
+                    yLabel = GraphInfo.Y3Axis.AxisMin + (i * GraphInfo.Y3Axis.LabelInterval);
+                    labelSize = g.MeasureString(yLabel.ToString(), font);
                     x = AxisRect.Right + 5;
 
                     g.DrawLine(tickPen, AxisRect.Right - 2, y, AxisRect.Right + 2, y);
-                    g.DrawString(yAxis.ToString(), font, textBrush3, x, y - 9);
+                    g.DrawString(yLabel.ToString(), font, textBrush3, x, y - 9);
                 }
             }
 
