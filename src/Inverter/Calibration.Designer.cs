@@ -4116,7 +4116,7 @@ namespace Inverter
             MinimizeBox = false;
             Name = "Calibration";
             Text = "Calibration";
-            Load += new EventHandler(Settings_Load);
+            Load += new EventHandler(Calibration_Load);
             BMSCalibrationBox.ResumeLayout(false);
             BMSCalibrationBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)CellEightBias).EndInit();

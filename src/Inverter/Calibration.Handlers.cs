@@ -438,7 +438,7 @@ namespace Inverter
             }
         }
 
-        private void Settings_Load(object sender, System.EventArgs e)
+        private void Calibration_Load(object sender, System.EventArgs e)
         {
             //  Ask the board for everything the tabs show
             SendRequestCommand(ICEManComms.RequestDataType.PACKMASTER_CALIBRATION_DATA, Data.BMSDataType.NONE);
