@@ -85,7 +85,7 @@ namespace Inverter
 
             // Data[0] holds the user command code, Data[1] the peripheral index taken straight
             // from the list position, and Data[2] the on/off value.
-            TCPIPMessage.Data[0] = 18;
+            TCPIPMessage.Data[0] = (short)Data.UserCommandType.SET_PERIPHERAL_STATE;
 
             TCPIPMessage.Data[1] = (short)PeripheralBox.SelectedIndex;
             //  Peripheral 6 is ON at 512, not 1
@@ -99,7 +99,7 @@ namespace Inverter
         {
             ICEManComms.TCPIPMessageRecord TCPIPMessage = new ICEManComms.TCPIPMessageRecord(Data.TCPIPMessageType.SEND_USER_COMMAND, 3);
 
-            TCPIPMessage.Data[0] = 18;
+            TCPIPMessage.Data[0] = (short)Data.UserCommandType.SET_PERIPHERAL_STATE;
             TCPIPMessage.Data[1] = (short)PeripheralBox.SelectedIndex;
             // Zero switches any peripheral off, including peripheral 6, which uses 512 to switch
             // on.
