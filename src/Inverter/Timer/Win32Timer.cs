@@ -69,7 +69,7 @@ public class Win32Timer
             return false;
 
         // Return the current time as a double.
-        currentTime.TimeOffset = (Double)(tempTimerValue / timerFrequency);
+        currentTime.TimeOffset = tempTimerValue / timerFrequency;
 
         return true;
     }
@@ -85,11 +85,11 @@ public class Win32Timer
         TimeSpan.Milliseconds = TimeSpan.TimeIndex - TimeSpan.TimeOffset;
 
         TimeSpan.Hours = (Int64)(TimeSpan.Milliseconds / 3600000.0);
-        TimeSpan.Milliseconds = TimeSpan.Milliseconds - (Double)(TimeSpan.Hours * 3600000.0);
+        TimeSpan.Milliseconds = TimeSpan.Milliseconds - TimeSpan.Hours * 3600000.0;
         TimeSpan.Minutes = (Int64)(TimeSpan.Milliseconds / 60000.0);
-        TimeSpan.Milliseconds = TimeSpan.Milliseconds - (Double)(TimeSpan.Minutes * 60000.0);
+        TimeSpan.Milliseconds = TimeSpan.Milliseconds - TimeSpan.Minutes * 60000.0;
         TimeSpan.Seconds = (Int64)(TimeSpan.Milliseconds / 1000.0);
-        TimeSpan.Milliseconds = TimeSpan.Milliseconds - (Double)(TimeSpan.Seconds * 1000.0);
+        TimeSpan.Milliseconds = TimeSpan.Milliseconds - TimeSpan.Seconds * 1000.0;
 
         return true;
     }
@@ -117,11 +117,11 @@ public class Win32Timer
         // Splits the elapsed milliseconds into parts. For example, 3,725,500 ms gives 1 h, 2 min,
         // 5 s and 500 ms.
         currentTime.Hours = (Int64)(currentTime.Milliseconds / 3600000.0);
-        currentTime.Milliseconds = currentTime.Milliseconds - (Double)(currentTime.Hours * 3600000.0);
+        currentTime.Milliseconds = currentTime.Milliseconds - currentTime.Hours * 3600000.0;
         currentTime.Minutes = (Int64)(currentTime.Milliseconds / 60000.0);
-        currentTime.Milliseconds = currentTime.Milliseconds - (Double)(currentTime.Minutes * 60000.0);
+        currentTime.Milliseconds = currentTime.Milliseconds - currentTime.Minutes * 60000.0;
         currentTime.Seconds = (Int64)(currentTime.Milliseconds / 1000.0);
-        currentTime.Milliseconds = currentTime.Milliseconds - (Double)(currentTime.Seconds * 1000.0);
+        currentTime.Milliseconds = currentTime.Milliseconds - currentTime.Seconds * 1000.0;
 
         return true;
     }
