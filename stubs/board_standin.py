@@ -14,7 +14,7 @@ before the program (start.sh does both).
 
 Every reply is computed from this board's own state and from what the program sent. The word
 layouts follow the program's Update*/Send* methods; the enum numbers are those of
-copy_ICEMan_renvefen.cs and DataTypes.cs. Nothing of the program's own code is used.
+ICEManTypes.cs and DataTypes.cs. Nothing of the program's own code is used.
 
 Usage: python3 board_standin.py [--port 14139] [--serial ./COM1] [--node 128] [-v]
 """
