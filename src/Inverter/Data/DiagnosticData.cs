@@ -115,7 +115,7 @@ namespace Inverter.Data {
 				errorFile.WriteLine("");
 				// Add some error information to the file.
 				errorFile.WriteLine(String.Format("Error Recorded at {0} ms", errorTime.ToString("H:mm:ss.fff")));
-				errorFile.WriteLine(String.Format("Error = {0}", ((ErrorStatus)ErrorState).ToString("")));
+				errorFile.WriteLine(String.Format("Error = {0}", ErrorState.ToString("")));
 				errorFile.WriteLine(String.Format("Error Value = {0}", ErrorValue.ToString("")));
 				errorFile.WriteLine(String.Format("Mode Timer = {0}", TimerCount.ToString("")));
 				errorFile.WriteLine(String.Format("Engine State = {0}", EngineState.ToString("")));
@@ -138,8 +138,8 @@ namespace Inverter.Data {
 			ICEManDateTime.Minutes = ICEManStatus.Data[8];
 			ICEManDateTime.Hours = ICEManStatus.Data[9];
 			// Supply readings arrive in millivolts, so 5020 is shown as 5.020 V.
-			FiveVoltSupply = (double)ICEManStatus.Data[10] / 1000.0;
-			TwelveVoltSupply = (double)ICEManStatus.Data[11] / 1000.0;
+			FiveVoltSupply = ICEManStatus.Data[10] / 1000.0;
+			TwelveVoltSupply = ICEManStatus.Data[11] / 1000.0;
 
 			// Fill in the date structure.
 			string Timetext = ICEManDateTime.Hours.ToString("00") + ":";
@@ -153,7 +153,7 @@ namespace Inverter.Data {
 			string[] ErrorInformation = new string[6];
 
 			// Copy the data to the string.
-			ErrorInformation[0] = ((ErrorStatus)ErrorState).ToString("");
+			ErrorInformation[0] = ErrorState.ToString("");
 			ErrorInformation[1] = ErrorValue.ToString("0");
 			ErrorInformation[2] = TimerCount.ToString("0");
 			ErrorInformation[3] = EngineState.ToString("0");
@@ -165,15 +165,15 @@ namespace Inverter.Data {
 			string[] ICEManInformation = new string[7];
 
 			//Scale the CPU data to 0..1
-			CPUValue = (float)((double)MinimumCPUUsage * 1.0) / 100.0f;
+			CPUValue = MinimumCPUUsage / 100.0f;
 			ICEManInformation[0] = CPUValue.ToString("0.00");
 
 			//Scale the CPU data to 0..1
-			CPUValue = (float)((double)MaximumCPUUsage * 1.0) / 100.0f;
+			CPUValue = MaximumCPUUsage / 100.0f;
 			ICEManInformation[1] = CPUValue.ToString("0.00");
 
 			//Scale the CPU data to 0..1
-			CPUValue = (float)((double)AverageCPUUsage * 1.0) / 100.0f;
+			CPUValue = AverageCPUUsage / 100.0f;
 			ICEManInformation[2] = CPUValue.ToString("0.00");
 
 			// Copy the firmware type string.
