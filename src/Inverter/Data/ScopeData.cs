@@ -123,7 +123,7 @@ namespace Inverter.Data
 				{
 					// Raw counts are fixed point by type, e.g. raw 1234 on a voltage channel
 					// (scale 10) gives 123.4.
-					inverterData.ChannelOne[i] = ScopeDataMessage.Data[i+2]/(float)divideScale;
+					inverterData.ChannelOne[i] = ScopeDataMessage.Data[i+2]/divideScale;
 				}
 			}
 			else if (sequenceNumber == 2)
@@ -132,7 +132,7 @@ namespace Inverter.Data
 				
 				for (int i = 0; i < numberOfPoints; i++)
 				{
-					inverterData.ChannelTwo[i] = ScopeDataMessage.Data[i+2]/(float)divideScale;
+					inverterData.ChannelTwo[i] = ScopeDataMessage.Data[i+2]/divideScale;
 				}
 			}
 			else if (sequenceNumber == 3)
@@ -141,7 +141,7 @@ namespace Inverter.Data
 			
 				for (int i = 0; i < numberOfPoints; i++)
 				{
-					inverterData.ChannelThree[i] = ScopeDataMessage.Data[i+2]/(float)divideScale;
+					inverterData.ChannelThree[i] = ScopeDataMessage.Data[i+2]/divideScale;
 				}
 			}
 			else if (sequenceNumber == 4)
@@ -315,7 +315,7 @@ namespace Inverter.Data
 
 			float fullRange = y1Axis.AxisMax - y1Axis.AxisMin;
 			float labelInterval;
-			labelInterval = GetYInterval((float)fullRange);
+			labelInterval = GetYInterval(fullRange);
 			y1Axis.LabelInterval = labelInterval;
 			y2Axis.LabelInterval = labelInterval;
 			// Worked example: span -20 to 60 gives interval 20 and 5 labels.
