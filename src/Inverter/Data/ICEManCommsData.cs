@@ -31,7 +31,7 @@ namespace Inverter.Data
 		//-----------------------------------------------------
 		public void  LogTCPIPMessage(TCPIPMessageRecord newMessage)
 		{
-			TCPIPMessageRecord msg = new TCPIPMessageRecord();
+			TCPIPMessageRecord msg;
 
 			msg		=	newMessage;
 			// Index is a wrapping sequence number from 0 to 255, not the message's position in the
@@ -70,7 +70,7 @@ namespace Inverter.Data
 		//-----------------------------------------------------
 		public void  LogRS485Message(RS485MessageRecord newMessage)
 		{
-			RS485MessageRecord msg = new RS485MessageRecord();
+			RS485MessageRecord msg;
 
 			// RS485MessageRecord is a struct, so the fields set below go into this local copy and
 			// not into the caller's record.
@@ -131,7 +131,7 @@ namespace Inverter.Data
 		//-----------------------------------------------------
 		public TCPIPMessageRecord GetICEManMessage(int MessageIndex)
 		{
-			TCPIPMessageRecord ICEManMsg = new TCPIPMessageRecord();
+			TCPIPMessageRecord ICEManMsg;
 
 			// Position 0 is the newest message. An index at or beyond Count throws
 			// ArgumentOutOfRangeException.
