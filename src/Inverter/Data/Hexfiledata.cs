@@ -164,8 +164,7 @@ namespace Inverter.Data {
 							// the read error below.
 							sbyte dataSum = Convert.ToSByte(tempString, 16);
 							calcSum += dataSum;
-							sbyte fileSum = calcSum;
-							if (fileSum != -1) {
+							if (calcSum != -1) {
 								throw new InvalidDataException("Bad checksum");
 							}
 
