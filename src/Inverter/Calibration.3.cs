@@ -162,10 +162,10 @@ namespace Inverter
                 (chargerData.ProgramMode == Data.ChargerStatus.FIRMWARE_UPDATE))
             {
                 // The upload starts from address 0. The flag marks the transfer as active while
-                // WriteERPROMData proceeds.
+                // WriteEEPROMData proceeds.
                 firmwareData.UploadInProgress = true;
                 firmwareData.WriteAddress = 0;              //  Initial Address
-                firmwareData.WriteERPROMData();
+                firmwareData.WriteEEPROMData();
             }
             else
             {

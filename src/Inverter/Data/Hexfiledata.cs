@@ -233,7 +233,7 @@ namespace Inverter.Data {
 			ReadAddress += 64;
 		}
 
-		public void WriteERPROMData() {
+		public void WriteEEPROMData() {
 			UInt32 i;
 			UInt32 Index;
 			// One address word plus 64 words carrying 128 bytes, low byte first in each word.
@@ -328,7 +328,7 @@ namespace Inverter.Data {
 			// by the controller.
 			if (UploadInProgress) {
 				// Send the next 128 byte block.
-				WriteERPROMData();
+				WriteEEPROMData();
 			}
 		}
 
