@@ -51,7 +51,7 @@ namespace Inverter.Data
 			ScopeDataType	currentScopeData;
 			short			numberOfPoints;
 			short			sequenceNumber;
-			short			totalNumberPoints;
+			short			numberOfChunks;
 
 		// Get needed data for this chunk of scope data . . .
 			currentScopeData	 = (ScopeDataType)(ScopeDataMessage.Data[0] & 0xff);
@@ -60,14 +60,14 @@ namespace Inverter.Data
 			// byte and the chunk count of the set in the high byte. Samples start at Data[2].
 			numberOfPoints		 = (short)((ScopeDataMessage.Data[0] >> 8) & 0xff);
 			sequenceNumber		 = (short)(ScopeDataMessage.Data[1] & 0xff);
-			totalNumberPoints	 = (short)((ScopeDataMessage.Data[1] >> 8) & 0xff);
+			numberOfChunks		 = (short)((ScopeDataMessage.Data[1] >> 8) & 0xff);
 		
 			// Rejects more points than the 256-sample buffers hold, a sequence number past the
 			// chunk count, and sets of more than four chunks.
-			if (numberOfPoints > 256 || sequenceNumber > totalNumberPoints || totalNumberPoints > 4)
+			if (numberOfPoints > 256 || sequenceNumber > numberOfChunks || numberOfChunks > 4)
 			{
 				string	testString = "DL=" + numberOfPoints.ToString("d");
-				testString += "NB" + totalNumberPoints.ToString("d");
+				testString += "NB" + numberOfChunks.ToString("d");
 				MessageBox.Show(testString, "ScopeInfo");
 				return;
 			}
@@ -161,7 +161,7 @@ namespace Inverter.Data
 						
 		// If this is the last chunk of data of the set, set the
 		// data ready flag . . .
-			if (sequenceNumber == totalNumberPoints)
+			if (sequenceNumber == numberOfChunks)
 			{			
 				// A set is complete only when its final sequence number arrives. The point count
 				// comes from that last chunk alone.
@@ -171,7 +171,7 @@ namespace Inverter.Data
 
 				// Only four-chunk sets carry hall states, and they select the six-column phase
 				// file layout when saving.
-				if (totalNumberPoints == 4)
+				if (numberOfChunks == 4)
 				{
 					HallDataLoaded = true;
 				}
