@@ -407,8 +407,7 @@ namespace Inverter
             ICEManRS485CommsThread.Start();
 
             // Amend to the title the current software version number...
-            string temp = VersionNumber.ToString(4);
-            this.Text += temp;
+            this.Text += VersionNumber.ToString(4);
 
             // Set up our refresh timer for graph drawing and screen updating
             this.ScreenUpdateTimer = new System.Windows.Forms.Timer();
