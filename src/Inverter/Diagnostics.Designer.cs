@@ -1463,7 +1463,7 @@ namespace Inverter
             //
             // Check if a echo message has been received
             //
-            if( ICEManMessage.Type == 128 )
+            if( ICEManMessage.Type == (short)TCPIPMessageType.ECHO_MESSAGE )
             {
                 //
                 // Check the type of echo message
