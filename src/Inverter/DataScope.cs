@@ -826,7 +826,7 @@ namespace Inverter
 					// (ms)" axis regardless of DataIntervalTime10ns.
 					float X_Value = i / 10.0F;
                     graphPoints[i] = new PointF(X_Value, MyScopeData.ChannelOne[i]);
-                    hallPoints[i] = new PointF(X_Value, (float)MyScopeData.HallStateA[i]);
+                    hallPoints[i] = new PointF(X_Value, MyScopeData.HallStateA[i]);
                 }
 
 				S1Min.Text = channelOneAxis.DataMin.ToString("0.00");
@@ -840,7 +840,7 @@ namespace Inverter
 				{
 					float X_Value = i / 10.0F;
 					graphPoints[i] = new PointF(X_Value, MyScopeData.ChannelTwo[i]);
-                    hallPoints[i] = new PointF(X_Value, (float)MyScopeData.HallStateB[i]);
+                    hallPoints[i] = new PointF(X_Value, MyScopeData.HallStateB[i]);
                 }
 
 				S2Min.Text = channelOneAxis.DataMin.ToString("0.00");
@@ -854,7 +854,7 @@ namespace Inverter
 				{
 					float X_Value = i / 10.0F;
 					graphPoints[i] = new PointF(X_Value, MyScopeData.ChannelThree[i]);
-                    hallPoints[i] = new PointF(X_Value, (float)MyScopeData.HallStateC[i]);
+                    hallPoints[i] = new PointF(X_Value, MyScopeData.HallStateC[i]);
                 }
 
 				S3Min.Text = channelOneAxis.DataMin.ToString("0.00");
