@@ -1068,10 +1068,9 @@ namespace Inverter
 			if (MyStream.ShowDialog() == DialogResult.OK)
 			{
 				//load data from log file
-                string Filename = MyStream.FileName;
                 // Only the path is passed here. Loaded data reaches the graphs through the same
                 // CheckForNewData path as live data.
-                ReadPhaseDataFromFile(Filename);
+                ReadPhaseDataFromFile(MyStream.FileName);
 			}
 			MyStream.Dispose();
 		}
