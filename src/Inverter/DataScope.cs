@@ -1047,7 +1047,7 @@ namespace Inverter
 			String MyLogDataPath;
 			int j;
 			
-			OpenFileDialog MyStream = new OpenFileDialog();
+			OpenFileDialog MyDialog = new OpenFileDialog();
 
 			//setup default path
 			MyExecutablePath = Application.ExecutablePath;								//get application executable name
@@ -1057,22 +1057,22 @@ namespace Inverter
 			MyLogDataPath = MyExecutablePath.Remove(j) + "\\Log Files\\";				//remove everything after last seperator
 			
 			//setup dialog properties
-			MyStream.InitialDirectory = MyLogDataPath;
-			MyStream.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
-			MyStream.FilterIndex = 1;
+			MyDialog.InitialDirectory = MyLogDataPath;
+			MyDialog.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
+			MyDialog.FilterIndex = 1;
 			// Restores the process working directory after the dialog closes, so relative paths
 			// elsewhere are not moved by the user's browsing.
-			MyStream.RestoreDirectory = true;
+			MyDialog.RestoreDirectory = true;
 
 			//open file to read
-			if (MyStream.ShowDialog() == DialogResult.OK)
+			if (MyDialog.ShowDialog() == DialogResult.OK)
 			{
 				//load data from log file
                 // Only the path is passed here. Loaded data reaches the graphs through the same
                 // CheckForNewData path as live data.
-                ReadPhaseDataFromFile(MyStream.FileName);
+                ReadPhaseDataFromFile(MyDialog.FileName);
 			}
-			MyStream.Dispose();
+			MyDialog.Dispose();
 		}
         #endregion
     }
