@@ -658,7 +658,7 @@ namespace Inverter
 			this.Name = "DataScope";
 			this.ShowIcon = false;
 			this.Text = "Data Scope";
-			this.Load += new System.EventHandler(this.DataAcquisition_Load);
+			this.Load += new System.EventHandler(this.DataScope_Load);
 			this.HallSensorBox.ResumeLayout(false);
 			this.HallSensorBox.PerformLayout();
 			this.ResumeLayout(false);
@@ -667,7 +667,7 @@ namespace Inverter
 		#endregion
 
 		#region DATASCOPE_LOAD
-		private void DataAcquisition_Load(object sender, System.EventArgs e)
+		private void DataScope_Load(object sender, System.EventArgs e)
 		{
 			bool SaveCheck;
             int DataTypeIndex;
