@@ -303,14 +303,14 @@ namespace Inverter
 			this.Name = "ExportHistory";
 			this.ShowIcon = false;
 			this.Text = "Data Scope";
-			this.Load += new System.EventHandler(this.ExportHistor_Load);
+			this.Load += new System.EventHandler(this.ExportHistory_Load);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 
 		}
 		#endregion
 
-		private void ExportHistor_Load(object sender, System.EventArgs e)
+		private void ExportHistory_Load(object sender, System.EventArgs e)
 		{
 			AddGraphControl();
 		}
