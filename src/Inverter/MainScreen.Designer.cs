@@ -2964,7 +2964,7 @@ namespace Inverter
             this.Text = "Fenmenix Electric Vehicle Monitor ";
             this.Load += new System.EventHandler(this.MainScreen_Load);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.MainScreen_Paint);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.MainScreen_Cancel);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.MainScreen_Closing);
             this.InverterToolStrip.ResumeLayout(false);
             this.InverterToolStrip.PerformLayout();
             this.MotorStatusBox.ResumeLayout(false);

@@ -516,7 +516,7 @@ namespace Inverter {
 		/// Closing stops the screen updates and writes the settings back, so an address changed in
 		/// Settings is there next time.
 		/// </summary>
-		private void MainScreen_Cancel(object sender, CancelEventArgs e) {
+		private void MainScreen_Closing(object sender, CancelEventArgs e) {
 			ScreenUpdateTimer.Stop();
 			driveSettings.SaveSettingsToFile(IMSFileList.SettingsFile);
 			return;
