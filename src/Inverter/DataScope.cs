@@ -658,7 +658,7 @@ namespace Inverter
 			this.Name = "DataScope";
 			this.ShowIcon = false;
 			this.Text = "Data Scope";
-			this.Load += new System.EventHandler(this.DataAcquisition_Load);
+			this.Load += new System.EventHandler(this.DataScope_Load);
 			this.HallSensorBox.ResumeLayout(false);
 			this.HallSensorBox.PerformLayout();
 			this.ResumeLayout(false);
@@ -667,7 +667,7 @@ namespace Inverter
 		#endregion
 
 		#region DATASCOPE_LOAD
-		private void DataAcquisition_Load(object sender, System.EventArgs e)
+		private void DataScope_Load(object sender, System.EventArgs e)
 		{
 			bool SaveCheck;
             int DataTypeIndex;
@@ -826,7 +826,7 @@ namespace Inverter
 					// (ms)" axis regardless of DataIntervalTime10ns.
 					float X_Value = i / 10.0F;
                     graphPoints[i] = new PointF(X_Value, MyScopeData.ChannelOne[i]);
-                    hallPoints[i] = new PointF(X_Value, (float)MyScopeData.HallStateA[i]);
+                    hallPoints[i] = new PointF(X_Value, MyScopeData.HallStateA[i]);
                 }
 
 				S1Min.Text = channelOneAxis.DataMin.ToString("0.00");
@@ -840,7 +840,7 @@ namespace Inverter
 				{
 					float X_Value = i / 10.0F;
 					graphPoints[i] = new PointF(X_Value, MyScopeData.ChannelTwo[i]);
-                    hallPoints[i] = new PointF(X_Value, (float)MyScopeData.HallStateB[i]);
+                    hallPoints[i] = new PointF(X_Value, MyScopeData.HallStateB[i]);
                 }
 
 				S2Min.Text = channelOneAxis.DataMin.ToString("0.00");
@@ -854,7 +854,7 @@ namespace Inverter
 				{
 					float X_Value = i / 10.0F;
 					graphPoints[i] = new PointF(X_Value, MyScopeData.ChannelThree[i]);
-                    hallPoints[i] = new PointF(X_Value, (float)MyScopeData.HallStateC[i]);
+                    hallPoints[i] = new PointF(X_Value, MyScopeData.HallStateC[i]);
                 }
 
 				S3Min.Text = channelOneAxis.DataMin.ToString("0.00");
@@ -1047,7 +1047,7 @@ namespace Inverter
 			String MyLogDataPath;
 			int j;
 			
-			OpenFileDialog MyStream = new OpenFileDialog();
+			OpenFileDialog MyDialog = new OpenFileDialog();
 
 			//setup default path
 			MyExecutablePath = Application.ExecutablePath;								//get application executable name
@@ -1057,23 +1057,22 @@ namespace Inverter
 			MyLogDataPath = MyExecutablePath.Remove(j) + "\\Log Files\\";				//remove everything after last seperator
 			
 			//setup dialog properties
-			MyStream.InitialDirectory = MyLogDataPath;
-			MyStream.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
-			MyStream.FilterIndex = 1;
+			MyDialog.InitialDirectory = MyLogDataPath;
+			MyDialog.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
+			MyDialog.FilterIndex = 1;
 			// Restores the process working directory after the dialog closes, so relative paths
 			// elsewhere are not moved by the user's browsing.
-			MyStream.RestoreDirectory = true;
+			MyDialog.RestoreDirectory = true;
 
 			//open file to read
-			if (MyStream.ShowDialog() == DialogResult.OK)
+			if (MyDialog.ShowDialog() == DialogResult.OK)
 			{
 				//load data from log file
-                string Filename = MyStream.FileName;
                 // Only the path is passed here. Loaded data reaches the graphs through the same
                 // CheckForNewData path as live data.
-                ReadPhaseDataFromFile(Filename);
+                ReadPhaseDataFromFile(MyDialog.FileName);
 			}
-			MyStream.Dispose();
+			MyDialog.Dispose();
 		}
         #endregion
     }
