@@ -703,29 +703,29 @@ namespace Inverter.Data
         public void UpdateBMSBiasGain(BMSBoardRecord BMSBoard, ushort SelectedIndex, bool UpdateValues)
         {
             ushort CellIndex, SensorIndex;
-            // SelectedIndex is 1-based. Cells holds the 0-based board index.
-            ushort Cells = (ushort)(SelectedIndex - 1);
+            // SelectedIndex is 1-based. BoardIndex holds the 0-based board index.
+            ushort BoardIndex = (ushort)(SelectedIndex - 1);
 
             // Only the incoming board's NumberCells cells are copied. The rest keep their stored
             // bias and gain.
             for (CellIndex = 0; CellIndex < (ushort)BMSBoard.NumberCells; CellIndex++)
             {
-                BMSBoardData[Cells].Cell[CellIndex].Bias = BMSBoard.Cell[CellIndex].Bias;
-                BMSBoardData[Cells].Cell[CellIndex].Gain = (ushort)BMSBoard.Cell[CellIndex].Gain;
+                BMSBoardData[BoardIndex].Cell[CellIndex].Bias = BMSBoard.Cell[CellIndex].Bias;
+                BMSBoardData[BoardIndex].Cell[CellIndex].Gain = (ushort)BMSBoard.Cell[CellIndex].Gain;
             }
             for (SensorIndex = 0; SensorIndex < 4; SensorIndex++)
             {
-                BMSBoardData[Cells].Sensor[SensorIndex].SensorBias =
+                BMSBoardData[BoardIndex].Sensor[SensorIndex].SensorBias =
                     BMSBoard.Sensor[SensorIndex].SensorBias;
-                BMSBoardData[Cells].Sensor[SensorIndex].SensorGain =
+                BMSBoardData[BoardIndex].Sensor[SensorIndex].SensorGain =
                     BMSBoard.Sensor[SensorIndex].SensorGain;
             }
-            BMSBoardData[Cells].ChargeVoltage = BMSBoard.ChargeVoltage;
+            BMSBoardData[BoardIndex].ChargeVoltage = BMSBoard.ChargeVoltage;
 
             // Write values to BMS boards
             if (UpdateValues)
             {
-                this.SendBiasAndGainData(Cells);
+                this.SendBiasAndGainData(BoardIndex);
             }
         }
 
