@@ -414,7 +414,7 @@ namespace Inverter.Data
             ushort BoardIndex, CellIndex, SensorIndex, DataIndex;
             ushort Address, MinimumVoltageCell = 1, Cells, ExtraCells;
             uint Voltage;
-            ushort TCIndex = 0;
+            ushort RawTemperature = 0;
 
             // Per board the message holds the address, the cell count, the pack voltage in mV, one
             // word per cell in tenths of a millivolt, then four temperatures in hundredths of a
@@ -511,8 +511,8 @@ namespace Inverter.Data
                 for (SensorIndex = 0; SensorIndex < 4; SensorIndex++)
                 {
                     // Unsigned hundredths: 2534 gives 25.34.
-                    TCIndex = (ushort)CellMessage.Data[DataIndex++];
-                    BMSBoardData[BoardIndex].Sensor[SensorIndex].Temperature = TCIndex / 100.0;
+                    RawTemperature = (ushort)CellMessage.Data[DataIndex++];
+                    BMSBoardData[BoardIndex].Sensor[SensorIndex].Temperature = RawTemperature / 100.0;
                 }
             }
         }
