@@ -118,7 +118,7 @@ namespace Inverter.Data
             this.ExportHistory = new ArrayList(100 * 10);
 
             // Exactly 20 records, the limit every board count in this class is clamped to.
-            for (ushort Count = 0; Count < 20; Count++)
+            for (ushort Count = 0; Count < BMSBoardData.Length; Count++)
             {
                 BMSBoardData[Count] = new BMSBoardRecord(Count);
             }
@@ -382,9 +382,9 @@ namespace Inverter.Data
             // words are ignored.
             NumberBoards = (ushort)BoardMessage.Data[0];
             DataIndex = 1;
-            if (NumberBoards > 20)
+            if (NumberBoards > BMSBoardData.Length)
             {
-                NumberBoards = 20;
+                NumberBoards = (ushort)BMSBoardData.Length;
             }
 
             for (BoardIndex = 0; BoardIndex < NumberBoards; BoardIndex++)
