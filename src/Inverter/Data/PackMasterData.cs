@@ -134,48 +134,48 @@ namespace Inverter.Data
             ProgramMode = (PackMasterStatus)PMStatusMessage.Data[0];
             ChargerMode = (PMChargerStatus)PMStatusMessage.Data[2];
             // Convert A.s to A.h
-            Temp = (int)((int)PMStatusMessage.Data[3] & 0x0000FFFF);
+            Temp = PMStatusMessage.Data[3] & 0x0000FFFF;
             // The two words form one 32-bit count, low word first. Masking the low word keeps its
             // top bit from sign-extending over the high half, so a low word of 0x8000 with a high
             // word of 0x0001 gives 98304, not a negative value. Dividing by 3,600,000 turns
             // 7,200,000 counts into 2.0.
-            Temp |= (int)((int)PMStatusMessage.Data[4] << 16);
-            LVAmpHourMeter = (double)(Temp / 3600000.0);
+            Temp |= PMStatusMessage.Data[4] << 16;
+            LVAmpHourMeter = Temp / 3600000.0;
 
-            Temp = (int)((int)PMStatusMessage.Data[5] & 0x0000FFFF);
-            Temp |= (int)((int)PMStatusMessage.Data[6] << 16);
-            HVAmpHourMeter = (double)(Temp / 3600000.0);
+            Temp = PMStatusMessage.Data[5] & 0x0000FFFF;
+            Temp |= PMStatusMessage.Data[6] << 16;
+            HVAmpHourMeter = Temp / 3600000.0;
 
             // Single words are signed 16-bit, so after the divide by 1000 each of these readings
             // lies between -32.768 and 32.767.
-            A1Monitor = (double)(PMStatusMessage.Data[7] / 1000.0);
-            A2Monitor = (double)(PMStatusMessage.Data[8] / 1000.0);
-            KSIMonitor = (double)(PMStatusMessage.Data[9] / 1000.0);
-            WakeMonitor = (double)(PMStatusMessage.Data[10] / 1000.0);
-            FaultMonitor = (double)(PMStatusMessage.Data[11] / 10.0);
+            A1Monitor = PMStatusMessage.Data[7] / 1000.0;
+            A2Monitor = PMStatusMessage.Data[8] / 1000.0;
+            KSIMonitor = PMStatusMessage.Data[9] / 1000.0;
+            WakeMonitor = PMStatusMessage.Data[10] / 1000.0;
+            FaultMonitor = PMStatusMessage.Data[11] / 10.0;
 
             // Data index 12 is the HV Pack Voltage - don't need it
             // Convert mA to A
-            Temp = (int)((int)PMStatusMessage.Data[13] & 0x0000FFFF);
+            Temp = PMStatusMessage.Data[13] & 0x0000FFFF;
             // Same two-word pattern. Here the high word carries the sign, so a high word of 0xFFFF
             // with a low word of 0xFC18 gives -1000, which is -1.0 A.
-            Temp |= (int)((int)PMStatusMessage.Data[14] << 16);
-            HVPackCurrent = (double)(Temp / 1000.0);
-            Temp = (int)((int)PMStatusMessage.Data[15] & 0x0000FFFF);
-            Temp |= (int)((int)PMStatusMessage.Data[16] << 16);
+            Temp |= PMStatusMessage.Data[14] << 16;
+            HVPackCurrent = Temp / 1000.0;
+            Temp = PMStatusMessage.Data[15] & 0x0000FFFF;
+            Temp |= PMStatusMessage.Data[16] << 16;
             DrivePower = Temp;
             // Convert cA to A
-            LVPackCurrent = (double)(((int)PMStatusMessage.Data[17]) / 100.0);
+            LVPackCurrent = PMStatusMessage.Data[17] / 100.0;
             // Convert cA to A
-            ChargeCurrent = (double)(((int)PMStatusMessage.Data[18]) / 100.0);
+            ChargeCurrent = PMStatusMessage.Data[18] / 100.0;
             // Convert mV to V
-            ChargeVoltage = (double)(((int)PMStatusMessage.Data[19]) / 1000.0);
+            ChargeVoltage = PMStatusMessage.Data[19] / 1000.0;
             // Convert mA to A
-            HVLinkCurrent = (double)(((int)PMStatusMessage.Data[20]) / 1000.0);
+            HVLinkCurrent = PMStatusMessage.Data[20] / 1000.0;
             // Convert dV to V
-            HVLinkVoltage = (double)(((int)PMStatusMessage.Data[21]) / 10.0);
+            HVLinkVoltage = PMStatusMessage.Data[21] / 10.0;
             // Convert cCelsius to Celsius
-            InternalTemp = (double)(((int)PMStatusMessage.Data[22]) / 100.0);
+            InternalTemp = PMStatusMessage.Data[22] / 100.0;
         }
 
         /********************************************************************************
@@ -249,23 +249,23 @@ namespace Inverter.Data
             // Received ampere.s - store as ampere.s (no conversion)
             PackMasterSettings.AutoTopUpThreshold = PMSettingsMessage.Data[1];
             // Received mV - store as V
-            PackMasterSettings.AutoTopUpVoltage = (float)((float)PMSettingsMessage.Data[2] / 1000.0F);
+            PackMasterSettings.AutoTopUpVoltage = PMSettingsMessage.Data[2] / 1000.0F;
             // cA to A
-            PackMasterSettings.MinLVChargeCurrent = (float)((float)PMSettingsMessage.Data[3] / 100.0F);
+            PackMasterSettings.MinLVChargeCurrent = PMSettingsMessage.Data[3] / 100.0F;
             // cA to A
-            PackMasterSettings.MaxLVChargeCurrent = (float)((float)PMSettingsMessage.Data[4] / 100.0F);
+            PackMasterSettings.MaxLVChargeCurrent = PMSettingsMessage.Data[4] / 100.0F;
             // Received mV - store as V
-            PackMasterSettings.MaxLVChargeVoltage = (float)((float)PMSettingsMessage.Data[5] / 1000.0F);
+            PackMasterSettings.MaxLVChargeVoltage = PMSettingsMessage.Data[5] / 1000.0F;
             // Received dV - store as V
-            PackMasterSettings.HVFullPackVoltage = (short)((short)PMSettingsMessage.Data[6] / 10.0F);
+            PackMasterSettings.HVFullPackVoltage = (short)(PMSettingsMessage.Data[6] / 10.0F);
             // Received ampere.hours (no conversion)
             PackMasterSettings.HVAmpHourCapacity = PMSettingsMessage.Data[7];
             // Received ampere.s - store as ampere.s (no conversion)
             PackMasterSettings.HVLowFuelThreshold = PMSettingsMessage.Data[8];
             // Received mV - store as V
-            PackMasterSettings.FuelGaugeZeroVoltage = (float)((float)PMSettingsMessage.Data[9] / 1000.0F);
+            PackMasterSettings.FuelGaugeZeroVoltage = PMSettingsMessage.Data[9] / 1000.0F;
             // Received mV - store as V
-            PackMasterSettings.FuelGaugeFullVoltage = (float)((float)PMSettingsMessage.Data[10] / 1000.0F);
+            PackMasterSettings.FuelGaugeFullVoltage = PMSettingsMessage.Data[10] / 1000.0F;
         }
 
         /********************************************************************************
@@ -708,7 +708,7 @@ namespace Inverter.Data
 
             // Only the incoming board's NumberCells cells are copied. The rest keep their stored
             // bias and gain.
-            for (CellIndex = 0; CellIndex < (ushort)BMSBoard.NumberCells; CellIndex++)
+            for (CellIndex = 0; CellIndex < BMSBoard.NumberCells; CellIndex++)
             {
                 BMSBoardData[BoardIndex].Cell[CellIndex].Bias = BMSBoard.Cell[CellIndex].Bias;
                 BMSBoardData[BoardIndex].Cell[CellIndex].Gain = (ushort)BMSBoard.Cell[CellIndex].Gain;
