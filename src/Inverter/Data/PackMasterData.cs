@@ -771,9 +771,7 @@ namespace Inverter.Data
         *********************************************************************************/
         public double GetCellVoltage(ushort BoardIndex, ushort CellNumber)
         {
-            double CellVoltage = BMSBoardData[BoardIndex].Cell[CellNumber].Voltage;
-
-            return CellVoltage;
+            return BMSBoardData[BoardIndex].Cell[CellNumber].Voltage;
         }
 
         /********************************************************************************
