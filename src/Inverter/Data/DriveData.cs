@@ -161,22 +161,22 @@ namespace Inverter.Data
 			EncoderBits = DriveMessage.Data[4];
 
 			// Command values.
-            Brake = (double)DriveMessage.Data[5] / 100.00;
-            Throttle = (double)DriveMessage.Data[6] / 100.00;
+            Brake = DriveMessage.Data[5] / 100.00;
+            Throttle = DriveMessage.Data[6] / 100.00;
 
 			// The UInt16 casts read these words as unsigned, so 0xFFFF becomes 6553.5 RPM rather
 			// than -0.1; the other fields are scaled as signed.
 			Frequency = (UInt16) DriveMessage.Data[7] / 100.0;
             MotorRPM = (UInt16) DriveMessage.Data[8] / 10.00;
 
-			MotorEMF = (double) DriveMessage.Data[9] / 10.00;
-			MotorCurrent = (double) DriveMessage.Data[11] / 10.00;
-            MotorVoltage = (double)DriveMessage.Data[12] / 10.00;
+			MotorEMF = DriveMessage.Data[9] / 10.00;
+			MotorCurrent = DriveMessage.Data[11] / 10.00;
+            MotorVoltage = DriveMessage.Data[12] / 10.00;
 
-			Aux1Current  = (double) DriveMessage.Data[13] / 1000.00;
-			Aux2Current  = (double) DriveMessage.Data[14] / 1000.00;
-			Aux3Current  = (double) DriveMessage.Data[15] / 1000.00;
-			Aux4Current  = (double) DriveMessage.Data[16] / 1000.00;
+			Aux1Current  = DriveMessage.Data[13] / 1000.00;
+			Aux2Current  = DriveMessage.Data[14] / 1000.00;
+			Aux3Current  = DriveMessage.Data[15] / 1000.00;
+			Aux4Current  = DriveMessage.Data[16] / 1000.00;
 
             // Words 17 and 18 form one 32-bit value, low word first, so 0x0001 and 0x86A0 give
             // 100000 W; the low word is cast to UInt16 so it is not sign-extended into the high
@@ -185,22 +185,22 @@ namespace Inverter.Data
             // Motor power is taken as 98.9% of the link power, so 10000 W of link power gives 9890
             // W.
             MotorPower = 0.989 * HVLinkPower;
-            HVLinkCurrent = (double)DriveMessage.Data[19] / 10.00;
-            HVLinkVoltage = (double)DriveMessage.Data[20] / 10.00;
+            HVLinkCurrent = DriveMessage.Data[19] / 10.00;
+            HVLinkVoltage = DriveMessage.Data[20] / 10.00;
 
-            ExternalTemp = (double)DriveMessage.Data[21] / 100.00;
-            InternalTemp = (double)DriveMessage.Data[22] / 100.00;
-            MotorTempOne = (double)DriveMessage.Data[23] / 100.00;
-            MotorTempTwo = (double)DriveMessage.Data[24] / 100.00;
+            ExternalTemp = DriveMessage.Data[21] / 100.00;
+            InternalTemp = DriveMessage.Data[22] / 100.00;
+            MotorTempOne = DriveMessage.Data[23] / 100.00;
+            MotorTempTwo = DriveMessage.Data[24] / 100.00;
 
-            LegAIGBTTemp = (double)DriveMessage.Data[25] / 100.00;
-            LegBIGBTTemp = (double)DriveMessage.Data[26] / 100.00;
-            LegCIGBTTemp = (double)DriveMessage.Data[27] / 100.00;
+            LegAIGBTTemp = DriveMessage.Data[25] / 100.00;
+            LegBIGBTTemp = DriveMessage.Data[26] / 100.00;
+            LegCIGBTTemp = DriveMessage.Data[27] / 100.00;
 
 			// Phase Voltages.
-			PhaseAVoltage = (double) DriveMessage.Data[28] / 10.00;
-			PhaseBVoltage = (double) DriveMessage.Data[29] / 10.00;
-			PhaseCVoltage = (double) DriveMessage.Data[30] / 10.00;
+			PhaseAVoltage = DriveMessage.Data[28] / 10.00;
+			PhaseBVoltage = DriveMessage.Data[29] / 10.00;
+			PhaseCVoltage = DriveMessage.Data[30] / 10.00;
 
 			// Extract encoder parameters.
 			EncoderState = (short) (EncoderBits & 0x7); 
@@ -250,8 +250,8 @@ namespace Inverter.Data
             for(int i = 0, j = 6; i < 6; i++, j++ )
 			{
 				// Convert the degree information to General Form
-				ForwardAngle[i] = (double) (HallInfoMessage.Data[i] / 10.00);
-				ReverseAngle[i] = (double) (HallInfoMessage.Data[j] / 10.00);
+				ForwardAngle[i] = HallInfoMessage.Data[i] / 10.00;
+				ReverseAngle[i] = HallInfoMessage.Data[j] / 10.00;
 			}
 		}
 
