@@ -141,24 +141,24 @@ namespace Inverter.Data
             DriveSettingsUpdated = true;
             RequestDriveSettings = false;
             // The divide happens in float, so fractional values survive.
-            myDriveSettings.RotorInductance = (float)(SettingsMessage.Data[0] / 10.0f);
-            myDriveSettings.RotorResistance = (float)(SettingsMessage.Data[1] / 1000.0f);
-            myDriveSettings.MaximumMotorSpeed = (float)(SettingsMessage.Data[2]);
-            myDriveSettings.MaximumMotorCurrent = (float)(SettingsMessage.Data[3] / 10.0f);
-            myDriveSettings.MaximumMotorVoltage = (float)(SettingsMessage.Data[4] / 10.0f);
-            myDriveSettings.VoltsPerRadSecond = (float)(SettingsMessage.Data[5] / 100.0f);
+            myDriveSettings.RotorInductance = SettingsMessage.Data[0] / 10.0f;
+            myDriveSettings.RotorResistance = SettingsMessage.Data[1] / 1000.0f;
+            myDriveSettings.MaximumMotorSpeed = SettingsMessage.Data[2];
+            myDriveSettings.MaximumMotorCurrent = SettingsMessage.Data[3] / 10.0f;
+            myDriveSettings.MaximumMotorVoltage = SettingsMessage.Data[4] / 10.0f;
+            myDriveSettings.VoltsPerRadSecond = SettingsMessage.Data[5] / 100.0f;
             myDriveSettings.RGBrakingMode = (BrakingAction)SettingsMessage.Data[6];
-            myDriveSettings.MaximumBrakeCurrent = (float)(SettingsMessage.Data[7]);
+            myDriveSettings.MaximumBrakeCurrent = SettingsMessage.Data[7];
             myDriveSettings.Aux1ControlAction = (ControlAction)SettingsMessage.Data[8];
             myDriveSettings.Aux2ControlAction = (ControlAction)SettingsMessage.Data[9];
             myDriveSettings.Aux3ControlAction = (ControlAction)SettingsMessage.Data[10];
             myDriveSettings.Aux4ControlAction = (ControlAction)SettingsMessage.Data[11];   
-            myDriveSettings.Aux2PulseAdjust = (float)(SettingsMessage.Data[12] / 1000.0f);
-            myDriveSettings.Aux4PulseAdjust = (float)(SettingsMessage.Data[13] / 1000.0f);
+            myDriveSettings.Aux2PulseAdjust = SettingsMessage.Data[12] / 1000.0f;
+            myDriveSettings.Aux4PulseAdjust = SettingsMessage.Data[13] / 1000.0f;
             myDriveSettings.EcoModeThrottle = (ushort)SettingsMessage.Data[14];
             myDriveSettings.SportModeThrottle = (ushort)SettingsMessage.Data[15];
             myDriveSettings.MotorRunDirection = (MotorRotation)SettingsMessage.Data[16];
-            myDriveSettings.MinimumLinkVoltage = (float)(SettingsMessage.Data[17] / 10.0f);
+            myDriveSettings.MinimumLinkVoltage = SettingsMessage.Data[17] / 10.0f;
         }
  
         /// <summary>
@@ -204,17 +204,17 @@ namespace Inverter.Data
             NewDataMessage.Data[3] = (short)((myDriveSettings.MaximumMotorCurrent + 0.05) * 10.0);
             NewDataMessage.Data[4] = (short)((myDriveSettings.MaximumMotorVoltage + 0.05) * 10.0);
             NewDataMessage.Data[5] = (short)((myDriveSettings.VoltsPerRadSecond + 0.005) * 100.0);
-            NewDataMessage.Data[6] = (short)(int)myDriveSettings.RGBrakingMode;
+            NewDataMessage.Data[6] = (short)myDriveSettings.RGBrakingMode;
             NewDataMessage.Data[7] = (short)(myDriveSettings.MaximumBrakeCurrent + 0.5);
-            NewDataMessage.Data[8] = (short)(int)myDriveSettings.Aux1ControlAction;
-            NewDataMessage.Data[9] = (short)(int)myDriveSettings.Aux2ControlAction;
-            NewDataMessage.Data[10] = (short)(int)myDriveSettings.Aux3ControlAction;
-            NewDataMessage.Data[11] = (short)(int)myDriveSettings.Aux4ControlAction;
+            NewDataMessage.Data[8] = (short)myDriveSettings.Aux1ControlAction;
+            NewDataMessage.Data[9] = (short)myDriveSettings.Aux2ControlAction;
+            NewDataMessage.Data[10] = (short)myDriveSettings.Aux3ControlAction;
+            NewDataMessage.Data[11] = (short)myDriveSettings.Aux4ControlAction;
             NewDataMessage.Data[12] = (short)((myDriveSettings.Aux2PulseAdjust + 0.0005) * 1000.0);
             NewDataMessage.Data[13] = (short)((myDriveSettings.Aux4PulseAdjust + 0.0005) * 1000.0);
             NewDataMessage.Data[14] = (short)(myDriveSettings.EcoModeThrottle);
             NewDataMessage.Data[15] = (short)(myDriveSettings.SportModeThrottle);
-            NewDataMessage.Data[16] = (short)(int)myDriveSettings.MotorRunDirection;
+            NewDataMessage.Data[16] = (short)myDriveSettings.MotorRunDirection;
             NewDataMessage.Data[17] = (short)((myDriveSettings.MinimumLinkVoltage + 0.05) * 10.0);
             SendICEManMessage(NewDataMessage);
         }
