@@ -462,8 +462,6 @@ namespace Inverter.Data
                 default:
                     break;
             }
-
-            Byte[] TCPIPAddress;
         }
 
         /// <summary>
